@@ -1,0 +1,144 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Widget;
+using de.brasavik.mobile.mono.qualanor.freimeldeapp;
+using Xamarin.Essentials;
+using Android.Views;
+
+namespace de.brasavik.mobile.android.qualanor.freimeldeapp
+{
+	/// <summary>
+	/// Launcher entry point; it stays in history so the pop chain can come back to it.
+	/// </summary>
+	[Activity(Label = "Freimeldung", Theme="@android:style/Theme.NoTitleBar", Icon = "@drawable/ic_launcher", ScreenOrientation = ScreenOrientation.Portrait, MainLauncher = true, NoHistory = false)]
+	public class LoadscreenViewActivity : BaseViewActivity, ILoadscreenViewController
+	{
+		private LoadscreenController _controller;
+
+		protected TextView StatusMessageTextView { get; private set; }
+		protected Button FreimeldungStartenButton { get; private set; }
+		protected ProgressBar ProgressBar1 { get; private set; }
+
+		private void InitUIElements()
+		{
+			this.ProgressBar1 = this.FindViewById<ProgressBar>(Resource.Id.progressBar1);
+			this.StatusMessageTextView = this.FindViewById<TextView>(Resource.Id.loadscreenStatusMessageTextView);
+			this.FreimeldungStartenButton = this.FindViewById<Button>(Resource.Id.freimeldungStartenButton);
+			// The handler calls Controller lazily on click, so it works even though the controller
+			// was built before the views.
+			FreimeldungStartenButton.Click += (sender, e) => Controller.CommitButton_Clicked();
+		}
+
+		internal LoadscreenController Controller
+		{
+			get
+			{
+				return this._controller;
+			}
+		}
+		
+		/// <summary>
+		/// Several status ids share one resource string; unknown ids return an empty string.
+		/// </summary>
+		string IBaseViewController<LoadscreenTexts>.GetViewText(LoadscreenTexts id)
+		{
+			switch(id)
+			{
+				case LoadscreenTexts.LoadscreenStatusLoginValidierung: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.LoadscreenStatusMessageDefault: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.LoadscreenStatusMessageError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.LoadscreenStatusMessageLoadError: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.LoadscreenStatusMessageLoadProfilDaten: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.LoadscreenStatusMessageLoginErfolgreich: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.LoadscreenStatusMessageLoginFehlgeschlagen: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.LoadscreenStatusSendeFehlgeschlagenTransferDaten: return this.Resources.GetString(Resource.String.freimeldung_senden_main_menu_button);
+				case LoadscreenTexts.LoadscreenStatusSendeTransferDaten: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				default: return "";
+			}
+		}
+
+		void ILoadscreenViewController.SetStatusMessage(string message)
+		{
+			StatusMessageTextView.Text = message;
+		}
+
+		/// <summary>
+		/// Started for a result so a PopToActivity chain coming back from the error screen reaches
+		/// this activity.
+		/// </summary>
+		void ILoadscreenViewController.ShowLoadErrorView()
+		{
+			var intent = new Intent();
+			intent.SetClass(this, typeof(LoadErrorViewActivity));
+			intent.SetFlags(ActivityFlags.NoAnimation);
+			StartActivityForResult(intent, 0);
+		}
+
+		void ILoadscreenViewController.ShowUngueltigeClientVersionAlertView()
+		{
+			AlertClientVersion();
+		}
+
+		private void AlertClientVersion()
+		{
+			AlertViews.ShowUngueltigeClientVersionAlertView(this, () => AlertClientVersion());
+		}
+
+		void ILoadscreenViewController.UpdateBadge()
+		{
+		}
+
+		void ILoadscreenViewController.ShowLoginView()
+		{
+			var intent = new Intent();
+			intent.SetClass(this, typeof(LoginViewActivity));
+			intent.SetFlags(ActivityFlags.NoAnimation);
+			StartActivityForResult(intent, 0);
+		}
+
+		void ILoadscreenViewController.SetCommitButtonVisibility(bool visibility)
+		{
+			// Invisible, not Gone, so the layout keeps its space and does not shift when the
+			// button reappears.
+			this.FreimeldungStartenButton.Visibility = visibility ? ViewStates.Visible : ViewStates.Invisible;
+		}
+
+		void ILoadscreenViewController.SetLoadSpinnerVisibility(bool visibility)
+		{
+			this.ProgressBar1.Visibility = visibility ? ViewStates.Visible : ViewStates.Invisible;
+		}
+
+		protected override void OnCreate(Bundle savedInstanceState)
+		{
+			// Created before the layout and base.OnCreate so it exists before any view event is
+			// wired.
+			_controller = new LoadscreenController(this);
+			SetContentView(Resource.Layout.loadscreen);
+			base.OnCreate(savedInstanceState);
+
+			// Xamarin.Essentials must be initialised with this activity before the controller uses
+			// its APIs in InitView.
+			Platform.Init(this, savedInstanceState);
+
+			InitUIElements();
+			Controller.InitView();
+		}
+
+		protected override void OnResume()
+		{
+			base.OnResume();
+			Controller.ReInitView();
+		}
+
+		/// <summary>
+		/// Back is swallowed so the loading screen cannot be left while checks or transfers run.
+		/// </summary>
+		protected override bool OnBackClicked(KeyEvent e)
+		{
+			return true;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
+    /// <summary>
+    /// Manual reel number entry, with alerts for a duplicate or an invalid number.
+    /// </summary>
+    public interface IManuelleSpulennummerViewController : IBaseViewController<ManuelleSpulennummerTexts> {
+        String GetSpulennummerText();
+
+        void ShowSpuleBereitsErfasstAlertView();
+
+        void ShowUngueltigeSpulennummerAlertView();
+
+        void SetFocusToSpulennummerEditTextShowKeyboard();
+    }
+}

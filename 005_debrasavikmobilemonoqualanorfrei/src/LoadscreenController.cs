@@ -1,0 +1,267 @@
+using de.brasavik.qualanor.freimelde_app.service.client;
+using de.brasavik.qualanor.freimelde_app.service.data;
+
+using System;
+using System.Threading;
+
+namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
+    /// <summary>
+    /// Startup sequence: master data, then client ID registration if missing, then customer data
+    /// refresh if credentials are stored, then resend of unsent reports, then the login view. Each
+    /// step continues from its completion callback.
+    /// </summary>
+    public class LoadscreenController : BaseController<ILoadscreenViewController, LoadscreenTexts> {
+        /// <summary>
+        /// Number of master data updates that must both report back before the chain continues; the
+        /// semaphore maximum is this value too.
+        /// </summary>
+        private static readonly int UPDATE_STAMMDATEN_PARTIAL_COUNT = 2;
+
+        /// <summary>
+        /// Guards against a second commit click starting the sequence twice while the first call is
+        /// still running on this thread.
+        /// </summary>
+        private readonly Object commitMonitor = new Object();
+        /// <summary>
+        /// Entered and never released, so at most one load error view is shown per controller
+        /// instance even if both updates fail.
+        /// </summary>
+        private readonly Object _UpdateStammdatenErrorMonitor = new Object();
+        private Semaphore _UpdateStammdatenSemaphore;
+
+        public LoadscreenController(ILoadscreenViewController viewController)
+            : base(viewController) {
+        }
+
+        public override void InitView() {
+            SetStatusMessage(string.Empty);
+            SetLoadSpinnerVisibility(false);
+            SetCommitButtonVisibility(true);
+        }
+
+        public override void ReInitView() {
+            SetStatusMessage(string.Empty);
+            SetLoadSpinnerVisibility(false);
+            SetCommitButtonVisibility(true);
+        }
+
+        public void CommitButton_Clicked() {
+            // TryEnter does not block: a click that arrives while the monitor is held is dropped.
+            if(Monitor.TryEnter(commitMonitor)) {
+                SetCommitButtonVisibility(false);
+                StartLoadscreenProcess();
+                Monitor.Exit(commitMonitor);
+            }
+        }
+
+        internal void StartLoadscreenProcess() {
+            String statusMessage = getViewText(LoadscreenTexts.InitialStatus);
+            SetStatusMessage(statusMessage);
+            SetLoadSpinnerVisibility(true);
+            UpdateStammdaten();
+        }
+
+        private void UpdateStammdaten() {
+            String statusMessage = getViewText(LoadscreenTexts.UpdateStammdatenStatus);
+            SetStatusMessage(statusMessage);
+            // Starts at zero and counts completed partial updates; with a maximum of 2, a third
+            // Release would throw.
+            _UpdateStammdatenSemaphore = new Semaphore(0, UPDATE_STAMMDATEN_PARTIAL_COUNT);
+            // Both updates run with callbacks; their completion order is not fixed, so each
+            // callback checks whether it was the last.
+            SpulenNummernkreise.GetLocal().Update(UpdateSpulenNummernkreise_Complete);
+            VerwaltungsloseArtikel.GetLocal().Update(UpdateVerwaltungsloseArtikel_Complete);
+        }
+
+        private void UpdateSpulenNummernkreise_Complete(Exception ex) {
+            if (ex != null) {
+                String statusMessage = getViewText(LoadscreenTexts.UpdateStammdatenError);
+                SetStatusMessage(statusMessage);
+            }
+            // A failed update is only fatal when no earlier local data exists, which a
+            // DataRevision still at its default value shows.
+            if (ex != null) {
+                /// we need spulennummernkreise for all subsequent calls
+                if (SpulenNummernkreise.GetLocal().DataRevision == default(DateTime)) {
+                    if (Monitor.TryEnter(_UpdateStammdatenErrorMonitor)) {
+                        ShowLoadErrorView();
+                    }
+                    // Released even on failure so the count stays in step; this path returns
+                    // before the count check, so the chain never continues from here.
+                    _UpdateStammdatenSemaphore.Release();
+                    return;
+                }
+            }
+            /// we need spulennummernkreise and verwaltungslose artikel only,
+            /// all subsequent steps are completed
+            if (_UpdateStammdatenSemaphore.Release() ==
+                UPDATE_STAMMDATEN_PARTIAL_COUNT - 1) {
+                UpdateStammdaten_Complete();
+            }
+        }
+
+        private void UpdateVerwaltungsloseArtikel_Complete(Exception ex) {
+            if (ex != null) {
+                String statusMessage = getViewText(LoadscreenTexts.UpdateStammdatenError);
+                SetStatusMessage(statusMessage);
+            }
+            // Same rule as for the number ranges: stale local articles are accepted, missing ones
+            // stop the chain.
+            if (ex != null) {
+                // we need verwaltunslose artikel for some subsequent calls
+                if (VerwaltungsloseArtikel.GetLocal().DataRevision == default(DateTime)) {
+                    if (Monitor.TryEnter(_UpdateStammdatenErrorMonitor)) {
+                        ShowLoadErrorView();
+                    }
+                    _UpdateStammdatenSemaphore.Release();
+                    return;
+                }
+            }
+            /// we need spulennummernkreise and verwaltunslose artikel only,
+            /// all subsequent steps are completed
+            if (_UpdateStammdatenSemaphore.Release() ==
+                UPDATE_STAMMDATEN_PARTIAL_COUNT - 1) {
+                UpdateStammdaten_Complete();
+            }
+        }
+
+        /// <summary>
+        /// A ClientID below 1 means the device is not registered, so registration must come before
+        /// any customer data call.
+        /// </summary>
+        private void UpdateStammdaten_Complete() {
+            if (CurrentDataContext.ClientID < 1) {
+                UpdateClientID();
+                return;
+            }
+            if (CurrentDataContext.FreimelderLogin.AreLoginCredentialsPresent()) {
+                UpdateFreimelderDaten();
+                return;
+            }
+            StartApp();
+        }
+
+        private void UpdateClientID() {
+            String statusMessage = getViewText(LoadscreenTexts.UpdateClientIDStatus);
+            SetStatusMessage(statusMessage);
+            ClientIDRegistration.Register(UpdateClientID_Complete);
+        }
+
+        private void UpdateClientID_Complete(Exception ex, String code,
+            String message) {
+            if (ex != null) {
+                String statusMessage = getViewText(LoadscreenTexts.UpdateClientIDError);
+                SetStatusMessage(statusMessage);
+                ShowLoadErrorView();
+                return;
+            }
+            // A code other than "0" is treated as a rejected client version and stops the chain
+            // with an alert instead of continuing.
+            if (!code.Equals("0")) {
+                String statusMessage = getViewText(LoadscreenTexts.UpdateClientIDError);
+                SetStatusMessage(statusMessage);
+                ShowUngueltigeClientVersionAlertView();
+                return;
+            }
+            if (CurrentDataContext.FreimelderLogin.AreLoginCredentialsPresent()) {
+                UpdateFreimelderDaten();
+                return;
+            }
+            StartApp();
+        }
+
+        private void UpdateFreimelderDaten() {
+            String statusMessage = getViewText(LoadscreenTexts.UpdateFreimelderDatenStatus);
+            SetStatusMessage(statusMessage);
+            CurrentDataContext.UpdateFreimelderDaten(UpdateFreimelderDaten_Complete);
+        }
+
+        private void UpdateFreimelderDaten_Complete(Exception ex) {
+            if (ex != null) {
+                // An invalid client ID triggers registration again, which then retries the
+                // customer data refresh.
+                if (ex is ClientIDInvalidException) {
+                    UpdateClientID();
+                    return;
+                }
+                // Bad stored credentials do not block startup; the login view opens and the user
+                // can log in there.
+                if (ex is LoginCredentialsInvalidException) {
+                    StartApp();
+                    return;
+                }
+                String statusMessage = getViewText(LoadscreenTexts.UpdateFreimelderDatenError);
+                SetStatusMessage(statusMessage);
+            }
+            // Other errors are only shown as status; any stored unsent reports are still sent
+            // afterwards.
+            if (CurrentDataContext.UnsentFreimeldungen.Count > 0) {
+                SendUnsentFreimeldungen();
+                return;
+            }
+            StartApp();
+        }
+
+        private void SendUnsentFreimeldungen() {
+            String statusMessage = getViewText(LoadscreenTexts.SendUnsentFreimeldungenStatus);
+            SetStatusMessage(statusMessage);
+            CurrentDataContext.SendUnsentFreimeldungen(SendUnsentFreimeldungen_Complete);
+        }
+
+        private void SendUnsentFreimeldungen_Complete(Exception ex) {
+            if (ex != null) {
+                String statusMessage = getViewText(LoadscreenTexts.SendUnsentFreimeldungenError);
+                SetStatusMessage(statusMessage);
+            }
+            // Resetting the ID to 0 and saving it makes the next start register again even if this
+            // registration fails.
+            if (ex is ClientIDInvalidException) {
+                CurrentDataContext.ClientID = 0;
+                CurrentDataContext.SaveCurrentDataContext();
+                UpdateClientID();
+                return;
+            }
+            StartApp();
+        }
+
+        private void StartApp() {
+            ViewController.UpdateBadge();
+            // The 500 ms delay leaves the last status message visible before the view changes.
+            ViewController.RunDelayed(() => {
+                ViewController.ShowLoginView();
+            }, 500);
+        }
+
+        private void SetStatusMessage(String message) {
+            // Completion callbacks may run off the UI thread, so every view update is marshalled
+            // through RunOnUIThread.
+            ViewController.RunOnUIThread(() => {
+                ViewController.SetStatusMessage(message);
+            });
+        }
+
+        private void SetCommitButtonVisibility(bool visibility) {
+            ViewController.RunOnUIThread(()=> {
+                ViewController.SetCommitButtonVisibility(visibility);
+            });
+        }
+
+        private void SetLoadSpinnerVisibility(bool visibility) {
+            ViewController.RunOnUIThread(() => {
+                ViewController.SetLoadSpinnerVisibility(visibility);
+            });
+        }
+
+        private void ShowLoadErrorView() {
+            ViewController.RunOnUIThread(() => {
+                ViewController.ShowLoadErrorView();
+            });
+        }
+
+        private void ShowUngueltigeClientVersionAlertView() {
+            ViewController.RunOnUIThread(() => {
+                ViewController.ShowUngueltigeClientVersionAlertView();
+            });
+        }
+    }
+}
