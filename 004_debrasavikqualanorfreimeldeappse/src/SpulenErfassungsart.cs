@@ -9,5 +9,6 @@ namespace de.brasavik.qualanor.freimelde_app.service.data
         EINGABE = 0,
         EINGABEmPZ = 1,
         SCAN = 2,
+        Artikelscan = 3,
     }
 }

@@ -14,8 +14,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 {
     /// <summary>
     /// Persisted as a whole to CurrentDataContext.xml in the user's documents folder through
-    /// XmlSerializer, so only public read/write state survives a restart. Private fields and
-    /// private setters are not written.
+    /// XmlSerializer, so only public read/write state survives a restart. Private fields are not
+    /// written.
     /// </summary>
     [Serializable]
     public class DataContext
@@ -299,11 +299,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             public DateTime FrBis { get; set; }
             public string AnsprechpartnerAbh { get; set; }
             public string RufNrVoranmeldung { get; set; }
-            /// <summary>
-            /// The private setter keeps this value out of the serialized XML, because XmlSerializer
-            /// only writes publicly settable properties.
-            /// </summary>
-            public string SpinnerBezeichnung { get; private set; }
+            public string SpinnerBezeichnung { get; set; }
             public override string ToString()
             {
                 return Strasse + ", " + PLZ + " " + Ort;
@@ -568,7 +564,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         #endregion
 
         #region ----- IsInitialStart -----
-        public bool IsInitialStart { get; private set; }
+        public bool IsInitialStart { get; set; }
         /// <summary>
         /// Saves only on the actual change, so repeated calls cost no disk writes.
         /// </summary>
@@ -620,7 +616,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 }
                 return _currentFreimelder;
             }
-            private set { _currentFreimelder = value; }
+            set { _currentFreimelder = value; }
         }
         #endregion
 
@@ -834,7 +830,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
         #region ----- FreimelderLogin -----
         [XmlElement("FreimelderLogin")]
-        public FreimelderLogin FreimelderLogin { get; private set; }
+        public FreimelderLogin FreimelderLogin { get; set; }
         #endregion
 
         #region ----- UnsentFreimeldung -----
@@ -908,17 +904,18 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
                 SendUnsentFreimeldungen_AsyncState innerAsyncState;
                 Freimeldung freimeldung;
+                Freimeldung[] freimeldungen = UnsentFreimeldungen.ToArray();
                 for (int i = 0; i < _SendUnsentFreimeldungenCount; i++)
                 {
-                    freimeldung = UnsentFreimeldungen[i];
+                    freimeldung = freimeldungen[i];
 
                     innerAsyncState = new SendUnsentFreimeldungen_AsyncState();
                     innerAsyncState.Callback = callback;
                     innerAsyncState.Freimeldung = freimeldung;
                     innerAsyncState.SendIndex = i;
 
-                    // Indexing by position relies on the list not shrinking during this loop.
-                    // Completions remove reports from the list, but only by reference.
+                    // A send can complete within this loop and remove its report from the list,
+                    // so the loop runs over a copy taken before the first send.
                     SendeFreimeldung(ws, innerAsyncState, freimeldung);
                 }
             }
@@ -1037,7 +1034,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 string errorID = "";
                 string requestID = "";
 
-                response = ws.EndSendeFreimeldeErfassung(ar, ref errorID, ref requestID);
+                response = ws.EndSendeFreimeldeErfassung(ar, out errorID, out requestID);
                 
 
                 if (string.Equals("0", response))

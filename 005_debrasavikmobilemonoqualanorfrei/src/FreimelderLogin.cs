@@ -11,9 +11,9 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
     public class FreimelderLogin
     {
         [XmlAttribute("Benutzername")]
-        public string Benutzername { get; private set; }
+        public string Benutzername { get; set; }
         [XmlAttribute("Passwort")]
-        public string Passwort { get; private set; }
+        public string Passwort { get; set; }
 
         [XmlIgnore]
         private DataContext _dataContext;

@@ -3,6 +3,8 @@ using System;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 {
+    public enum AbholangabenTexts { }
+
     public interface IAbholangabenViewController : IBaseViewController<AbholangabenTexts>
     {
         void SetMoBiDoVonPickTimeButtonTime(DateTime? time);

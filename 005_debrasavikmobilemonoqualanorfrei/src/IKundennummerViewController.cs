@@ -4,6 +4,8 @@ using System.Collections.Generic;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 {
+    public enum KundennummerTexts { }
+
     /// <summary>
     /// Parameterless callback type declared here; the screen methods below take
     /// AlertViewButtonClicked callbacks instead.

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 {
+    public enum KunststoffspuleTexts { }
+
     public interface IKunststoffspuleViewController : IBaseViewController<KunststoffspuleTexts>
     {
 

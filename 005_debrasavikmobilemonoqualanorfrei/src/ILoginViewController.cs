@@ -1,6 +1,8 @@
 using System;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
+    public enum LoginTexts { }
+
     /// <summary>
     /// Login screen; the controller toggles the button and shows alerts depending on input and
     /// connection state.

@@ -1,6 +1,8 @@
 using System;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
+    public enum OptionaleAbholangaben { }
+
     public interface IOptionaleAbholangabenViewController : IBaseViewController<OptionaleAbholangaben> {
         String GetBemerkungenEditText();
 

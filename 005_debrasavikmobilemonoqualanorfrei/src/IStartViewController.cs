@@ -1,6 +1,8 @@
 using System;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
+    public enum StartTexts { }
+
     /// <summary>
     /// Start screen; the three button pairs are toggled by the controller according to stored
     /// report state.

@@ -28,7 +28,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 checkSpulennummerValue.Length >= 9 &&
                 SpulenNummernkreise.CheckSpulennummer(checkSpulennummerValue, out checkSpulennummerKundennummer)
             ) {
-                newSpule = new DataContext.Spule(checkSpulennummerValue, SpulenErfassungsart.ManuelleErfassung);
+                newSpule = new DataContext.Spule(checkSpulennummerValue, SpulenErfassungsart.EINGABE);
                 // The out value of the range check is stored as the article number.
                 newSpule.Artikelnummer = checkSpulennummerKundennummer;
                 foreach(DataContext.Spule oSpule in CurrentDataContext.CurrentFreimeldung.Spulen) {

@@ -46,7 +46,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                     if (SpulenNummernkreise.CheckSpulennummer(checkSpulennummer,
                         out checkSpulennummerKundennummer)) {
                         newSpule = new DataContext.Spule(checkSpulennummer,
-                            SpulenErfassungsart.Barcodescanner);
+                            SpulenErfassungsart.SCAN);
                         newSpule.Artikelnummer = checkSpulennummerKundennummer;
                         foreach(DataContext.Spule oSpule in CurrentDataContext.CurrentFreimeldung.Spulen) {
                             if(oSpule.Spulennummer != null && 

@@ -1,5 +1,4 @@
 using System;
-using de.brasavik.mobile.lib.qualanor.freimeldeapp;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 {
