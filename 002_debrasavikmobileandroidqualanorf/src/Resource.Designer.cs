@@ -435,6 +435,54 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp {
 			// aapt resource value: 0x7f040003
 			public const int right_slide_out = 2130968579;
 			
+			// aapt resource value: 0x7f040004
+			public const int abk_slide_in_left = 2130968580;
+			
+			// aapt resource value: 0x7f040005
+			public const int abk_slide_in_right = 2130968581;
+			
+			// aapt resource value: 0x7f040006
+			public const int abk_slide_out_left = 2130968582;
+			
+			// aapt resource value: 0x7f040007
+			public const int abk_slide_out_right = 2130968583;
+			
+			// aapt resource value: 0x7f040008
+			public const int anim_slide_in_left = 2130968584;
+			
+			// aapt resource value: 0x7f040009
+			public const int anim_slide_out_right = 2130968585;
+			
+			// aapt resource value: 0x7f04000a
+			public const int left_slidein = 2130968586;
+			
+			// aapt resource value: 0x7f04000b
+			public const int left_slideout = 2130968587;
+			
+			// aapt resource value: 0x7f04000c
+			public const int pop_in_right_anim = 2130968588;
+			
+			// aapt resource value: 0x7f04000d
+			public const int pop_out_left_anim = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int push_in_left_anim = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int push_out_right_anim = 2130968591;
+			
+			// aapt resource value: 0x7f040010
+			public const int right_slidein = 2130968592;
+			
+			// aapt resource value: 0x7f040011
+			public const int right_slideout = 2130968593;
+			
+			// aapt resource value: 0x7f040012
+			public const int slide_right_animation_in = 2130968594;
+			
+			// aapt resource value: 0x7f040013
+			public const int slide_right_animation_out = 2130968595;
+			
 			static Animation() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -734,6 +782,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp {
 			
 			// aapt resource value: 0x7f06003f
 			public const int yellow = 2131099711;
+			
+			// aapt resource value: 0x7f060048
+			public const int separator_dark = 2131099720;
 			
 			static Color() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1075,6 +1126,39 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp {
 			
 			// aapt resource value: 0x7f02004d
 			public const int preview_finder = 2130837581;
+			
+			// aapt resource value: 0x7f020050
+			public const int abc_ic_ab_back_holo_dark_am_rtl = 2130837584;
+			
+			// aapt resource value: 0x7f020051
+			public const int action_button_back = 2130837585;
+			
+			// aapt resource value: 0x7f020052
+			public const int action_help = 2130837586;
+			
+			// aapt resource value: 0x7f020053
+			public const int action_item_background_state = 2130837587;
+			
+			// aapt resource value: 0x7f020054
+			public const int actionIcon = 2130837588;
+			
+			// aapt resource value: 0x7f020055
+			public const int arrow_back_icon = 2130837589;
+			
+			// aapt resource value: 0x7f020056
+			public const int barButtonItem = 2130837590;
+			
+			// aapt resource value: 0x7f020057
+			public const int exit_icon = 2130837591;
+			
+			// aapt resource value: 0x7f020058
+			public const int go_back_icon = 2130837592;
+			
+			// aapt resource value: 0x7f020059
+			public const int help_icon_white = 2130837593;
+			
+			// aapt resource value: 0x7f02005a
+			public const int ic_info_white_48dp = 2130837594;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1605,6 +1689,195 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp {
 			// aapt resource value: 0x7f0b0004
 			public const int title = 2131427332;
 			
+			// aapt resource value: 0x7f0b00ad
+			public const int AbholangabenFreitagBisPickTimeButton = 2131427501;
+			
+			// aapt resource value: 0x7f0b00ae
+			public const int AbholangabenFreitagVonPickTimeButton = 2131427502;
+			
+			// aapt resource value: 0x7f0b00af
+			public const int AbholangabenLadehilfeVorhandenJaRadioButton = 2131427503;
+			
+			// aapt resource value: 0x7f0b00b0
+			public const int AbholangabenLadehilfeVorhandenNeinRadioButton = 2131427504;
+			
+			// aapt resource value: 0x7f0b00b1
+			public const int AbholangabenLadehilfeVorhandenRadioGroup = 2131427505;
+			
+			// aapt resource value: 0x7f0b00b2
+			public const int AbholangabenMontagBisDonnerstagBisPickTimeButton = 2131427506;
+			
+			// aapt resource value: 0x7f0b00b3
+			public const int AbholangabenMontagBisDonnerstagVonPickTimeButton = 2131427507;
+			
+			// aapt resource value: 0x7f0b00b4
+			public const int AbholanschriftAuswahlSpinner = 2131427508;
+			
+			// aapt resource value: 0x7f0b00b5
+			public const int AbholanschriftFirmaEditText = 2131427509;
+			
+			// aapt resource value: 0x7f0b00b6
+			public const int AbholanschriftFirmaOptionalEditText = 2131427510;
+			
+			// aapt resource value: 0x7f0b00b7
+			public const int AbholanschriftLandSpinner = 2131427511;
+			
+			// aapt resource value: 0x7f0b00b8
+			public const int AbholanschriftOrtSpinner = 2131427512;
+			
+			// aapt resource value: 0x7f0b00b9
+			public const int AbholanschriftPLZEditText = 2131427513;
+			
+			// aapt resource value: 0x7f0b00ba
+			public const int AbholanschriftStrasseEditText = 2131427514;
+			
+			// aapt resource value: 0x7f0b00bb
+			public const int action_bar = 2131427515;
+			
+			// aapt resource value: 0x7f0b00bc
+			public const int actionBar = 2131427516;
+			
+			// aapt resource value: 0x7f0b00bd
+			public const int freimeldungenAnzahlTextView = 2131427517;
+			
+			// aapt resource value: 0x7f0b00be
+			public const int freimeldungenSendenButton = 2131427518;
+			
+			// aapt resource value: 0x7f0b00bf
+			public const int freimeldungStartenButton = 2131427519;
+			
+			// aapt resource value: 0x7f0b00c0
+			public const int iaAnzahlEditText = 2131427520;
+			
+			// aapt resource value: 0x7f0b00c1
+			public const int iaArtikelnummerSpinner = 2131427521;
+			
+			// aapt resource value: 0x7f0b00c2
+			public const int iuAnalyseSpeichernButton = 2131427522;
+			
+			// aapt resource value: 0x7f0b00c3
+			public const int KundennummerDatenAktualisierenButton = 2131427523;
+			
+			// aapt resource value: 0x7f0b00c4
+			public const int KundennummerDropDownList = 2131427524;
+			
+			// aapt resource value: 0x7f0b00c5
+			public const int KundennummerFreimeldungStartenButton = 2131427525;
+			
+			// aapt resource value: 0x7f0b00c6
+			public const int KundennummerTextView = 2131427526;
+			
+			// aapt resource value: 0x7f0b00c7
+			public const int kunststoffspuleSpeichernButton = 2131427527;
+			
+			// aapt resource value: 0x7f0b00c8
+			public const int LoadErrorViewExitButton = 2131427528;
+			
+			// aapt resource value: 0x7f0b00c9
+			public const int loadscreenStatusMessageTextView = 2131427529;
+			
+			// aapt resource value: 0x7f0b00ca
+			public const int login_benutzername_editText = 2131427530;
+			
+			// aapt resource value: 0x7f0b00cb
+			public const int login_button = 2131427531;
+			
+			// aapt resource value: 0x7f0b00cc
+			public const int login_passwort_editText = 2131427532;
+			
+			// aapt resource value: 0x7f0b00cd
+			public const int loginHelpNichtMitmittarbeiterrealIdRegistriertButton = 2131427533;
+			
+			// aapt resource value: 0x7f0b00ce
+			public const int loginHelpZurueckZumLoginButton = 2131427534;
+			
+			// aapt resource value: 0x7f0b00cf
+			public const int mainHelpWebView = 2131427535;
+			
+			// aapt resource value: 0x7f0b00d0
+			public const int ManuelleAuswahlKunststoffspulenn = 2131427536;
+			
+			// aapt resource value: 0x7f0b00d1
+			public const int ManuelleAuswahlSpulennumerHeaderButton = 2131427537;
+			
+			// aapt resource value: 0x7f0b00d2
+			public const int manuellespulennummerEditText = 2131427538;
+			
+			// aapt resource value: 0x7f0b00d3
+			public const int OptionaleAbholangabenAnsprechpartnerEditText = 2131427539;
+			
+			// aapt resource value: 0x7f0b00d4
+			public const int OptionaleAbholangabenBemerkungenEditText = 2131427540;
+			
+			// aapt resource value: 0x7f0b00d5
+			public const int OptionaleAbholangabenDatePickerButton = 2131427541;
+			
+			// aapt resource value: 0x7f0b00d6
+			public const int OptionaleAbholangabenRufnummerEditText = 2131427542;
+			
+			// aapt resource value: 0x7f0b00d7
+			public const int OptionaleAbholangabenSaveButton = 2131427543;
+			
+			// aapt resource value: 0x7f0b00d8
+			public const int OptionaleAbholangabenSkipButton = 2131427544;
+			
+			// aapt resource value: 0x7f0b00d9
+			public const int RefreshKundendatenTextView = 2131427545;
+			
+			// aapt resource value: 0x7f0b00da
+			public const int SaveAbholangabenButton = 2131427546;
+			
+			// aapt resource value: 0x7f0b00db
+			public const int SaveAbholanschriftButton = 2131427547;
+			
+			// aapt resource value: 0x7f0b00dc
+			public const int spule_barcodeOverlay_relativeLayout = 2131427548;
+			
+			// aapt resource value: 0x7f0b00dd
+			public const int spule_fertig_button = 2131427549;
+			
+			// aapt resource value: 0x7f0b00de
+			public const int spule_manuelle_eingabe_button = 2131427550;
+			
+			// aapt resource value: 0x7f0b00df
+			public const int spule_spulenanzahl_textview = 2131427551;
+			
+			// aapt resource value: 0x7f0b00e0
+			public const int spulenuebersicht_liste_element_button = 2131427552;
+			
+			// aapt resource value: 0x7f0b00e1
+			public const int spulenuebersicht_liste_element_text = 2131427553;
+			
+			// aapt resource value: 0x7f0b00e2
+			public const int spulenuebersicht_listview = 2131427554;
+			
+			// aapt resource value: 0x7f0b00e3
+			public const int spulenuebersicht_manuelle_eingabe_button = 2131427555;
+			
+			// aapt resource value: 0x7f0b00e4
+			public const int spulenuebersicht_senden_button = 2131427556;
+			
+			// aapt resource value: 0x7f0b00e5
+			public const int spulenuebersicht_spulen_scannen_button = 2131427557;
+			
+			// aapt resource value: 0x7f0b00e6
+			public const int spulenuebersicht_spulenanzahl_label = 2131427558;
+			
+			// aapt resource value: 0x7f0b00e7
+			public const int start_freimeldung_fortsetzen_button = 2131427559;
+			
+			// aapt resource value: 0x7f0b00e8
+			public const int start_freimeldung_loeschen_button = 2131427560;
+			
+			// aapt resource value: 0x7f0b00e9
+			public const int start_neue_freimeldung_button = 2131427561;
+			
+			// aapt resource value: 0x7f0b00ea
+			public const int start_nichtgesendete_freimeldungen_button = 2131427562;
+			
+			// aapt resource value: 0x7f0b00eb
+			public const int start_username_label = 2131427563;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1753,6 +2026,63 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp {
 			
 			// aapt resource value: 0x7f030028
 			public const int zxingscannerfragmentlayout = 2130903080;
+			
+			// aapt resource value: 0x7f030029
+			public const int AbholangabenView = 2130903081;
+			
+			// aapt resource value: 0x7f03002a
+			public const int AbholanschriftView = 2130903082;
+			
+			// aapt resource value: 0x7f03002b
+			public const int FreimeldungenView = 2130903083;
+			
+			// aapt resource value: 0x7f03002c
+			public const int freimeldungsendenview = 2130903084;
+			
+			// aapt resource value: 0x7f03002d
+			public const int KundennummerView = 2130903085;
+			
+			// aapt resource value: 0x7f03002e
+			public const int kunststoffspuleviewlayout = 2130903086;
+			
+			// aapt resource value: 0x7f03002f
+			public const int LoadErrorView = 2130903087;
+			
+			// aapt resource value: 0x7f030030
+			public const int loadscreen = 2130903088;
+			
+			// aapt resource value: 0x7f030031
+			public const int login_view = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public const int LoginHelpView = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int MainHelpView = 2130903091;
+			
+			// aapt resource value: 0x7f030034
+			public const int ManuelleAuswahlView = 2130903092;
+			
+			// aapt resource value: 0x7f030035
+			public const int manuellespulennummereingabeviewlayout = 2130903093;
+			
+			// aapt resource value: 0x7f030036
+			public const int OptionaleAbholangabenView = 2130903094;
+			
+			// aapt resource value: 0x7f030037
+			public const int RefreshKundendatenView = 2130903095;
+			
+			// aapt resource value: 0x7f030038
+			public const int spule_scan_view = 2130903096;
+			
+			// aapt resource value: 0x7f030039
+			public const int spulenuebersicht = 2130903097;
+			
+			// aapt resource value: 0x7f03003a
+			public const int spulenuebersicht_liste_element = 2130903098;
+			
+			// aapt resource value: 0x7f03003b
+			public const int start = 2130903099;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2228,6 +2558,258 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp {
 			
 			// aapt resource value: 0x7f080000
 			public const int status_bar_notification_info_overflow = 2131230720;
+			
+			// aapt resource value: 0x7f08009b
+			public const int abbrechen_title = 2131230875;
+			
+			// aapt resource value: 0x7f08009c
+			public const int abholangaben_help_body = 2131230876;
+			
+			// aapt resource value: 0x7f08009d
+			public const int Abholangaben_Title = 2131230877;
+			
+			// aapt resource value: 0x7f08009e
+			public const int abholanschrift_help_body = 2131230878;
+			
+			// aapt resource value: 0x7f08009f
+			public const int Abholanschrift_Title = 2131230879;
+			
+			// aapt resource value: 0x7f0800a0
+			public const int abholanschriftViewFirmaOptionalHint = 2131230880;
+			
+			// aapt resource value: 0x7f0800a1
+			public const int abk_actionbar_start_title = 2131230881;
+			
+			// aapt resource value: 0x7f0800a2
+			public const int actionbar_spulenuebersicht_title = 2131230882;
+			
+			// aapt resource value: 0x7f0800a3
+			public const int aktuelle_freimeldung_bearbeiten_button = 2131230883;
+			
+			// aapt resource value: 0x7f0800a4
+			public const int aktuelle_freimeldung_loeschen_button = 2131230884;
+			
+			// aapt resource value: 0x7f0800a5
+			public const int aktuelle_freimeldung_message = 2131230885;
+			
+			// aapt resource value: 0x7f0800a6
+			public const int aktuelle_freimeldung_title = 2131230886;
+			
+			// aapt resource value: 0x7f0800a7
+			public const int falsche_spulenanzahl_message = 2131230887;
+			
+			// aapt resource value: 0x7f0800a8
+			public const int falsche_spulenanzahl_title = 2131230888;
+			
+			// aapt resource value: 0x7f0800a9
+			public const int falsche_spulenanzahl_zu_viele_message = 2131230889;
+			
+			// aapt resource value: 0x7f0800aa
+			public const int falsche_spulenanzahl_zu_viele_title = 2131230890;
+			
+			// aapt resource value: 0x7f0800ab
+			public const int freimeldung_senden_button = 2131230891;
+			
+			// aapt resource value: 0x7f0800ac
+			public const int freimeldung_senden_keine_verbindung_message = 2131230892;
+			
+			// aapt resource value: 0x7f0800ad
+			public const int freimeldung_senden_keine_verbindung_title = 2131230893;
+			
+			// aapt resource value: 0x7f0800ae
+			public const int freimeldung_senden_main_menu_button = 2131230894;
+			
+			// aapt resource value: 0x7f0800af
+			public const int freimeldung_senden_message = 2131230895;
+			
+			// aapt resource value: 0x7f0800b0
+			public const int freimeldung_senden_title = 2131230896;
+			
+			// aapt resource value: 0x7f0800b1
+			public const int freimeldungen_title = 2131230897;
+			
+			// aapt resource value: 0x7f0800b2
+			public const int geloeschte_freimeldung_message = 2131230898;
+			
+			// aapt resource value: 0x7f0800b3
+			public const int geloeschte_freimeldung_senden_button = 2131230899;
+			
+			// aapt resource value: 0x7f0800b4
+			public const int geloeschte_freimeldung_title = 2131230900;
+			
+			// aapt resource value: 0x7f0800b5
+			public const int kundennummer_help_body = 2131230901;
+			
+			// aapt resource value: 0x7f0800b6
+			public const int kundennummer_wechseln_message = 2131230902;
+			
+			// aapt resource value: 0x7f0800b7
+			public const int kundennummer_wechseln_negative_button = 2131230903;
+			
+			// aapt resource value: 0x7f0800b8
+			public const int kundennummer_wechseln_positive_button = 2131230904;
+			
+			// aapt resource value: 0x7f0800b9
+			public const int kundennummer_wechseln_title = 2131230905;
+			
+			// aapt resource value: 0x7f0800ba
+			public const int KundennummerActionbarTitle = 2131230906;
+			
+			// aapt resource value: 0x7f0800bb
+			public const int kunststoffspule_help_body = 2131230907;
+			
+			// aapt resource value: 0x7f0800bc
+			public const int kunststoffspuleActivity_title = 2131230908;
+			
+			// aapt resource value: 0x7f0800bd
+			public const int loadscreen_error_message = 2131230909;
+			
+			// aapt resource value: 0x7f0800be
+			public const int loadscreen_status_login = 2131230910;
+			
+			// aapt resource value: 0x7f0800bf
+			public const int login_action_bar_title = 2131230911;
+			
+			// aapt resource value: 0x7f0800c0
+			public const int login_help_body = 2131230912;
+			
+			// aapt resource value: 0x7f0800c1
+			public const int login_help_titel = 2131230913;
+			
+			// aapt resource value: 0x7f0800c2
+			public const int login_keine_verbindung_message = 2131230914;
+			
+			// aapt resource value: 0x7f0800c3
+			public const int login_keine_verbindung_title = 2131230915;
+			
+			// aapt resource value: 0x7f0800c4
+			public const int ManuelleAuswahlActionbarTitle = 2131230916;
+			
+			// aapt resource value: 0x7f0800c5
+			public const int manuelleSpuleActivity_title = 2131230917;
+			
+			// aapt resource value: 0x7f0800c6
+			public const int manuelleSpulennummer_help_body = 2131230918;
+			
+			// aapt resource value: 0x7f0800c7
+			public const int missing_datenschutz_message = 2131230919;
+			
+			// aapt resource value: 0x7f0800c8
+			public const int missing_datenschutz_title = 2131230920;
+			
+			// aapt resource value: 0x7f0800c9
+			public const int ok_title = 2131230921;
+			
+			// aapt resource value: 0x7f0800ca
+			public const int optionaleAbholangaben_help_body = 2131230922;
+			
+			// aapt resource value: 0x7f0800cb
+			public const int OptionaleAbholangabenActionbarTitle = 2131230923;
+			
+			// aapt resource value: 0x7f0800cc
+			public const int OptionaleAbholangabenDatePickerDialogCancelButton = 2131230924;
+			
+			// aapt resource value: 0x7f0800cd
+			public const int RefreshKundendatenViewStatusMessageNoText = 2131230925;
+			
+			// aapt resource value: 0x7f0800ce
+			public const int RefreshKundendatenViewStatusMessageYesText = 2131230926;
+			
+			// aapt resource value: 0x7f0800cf
+			public const int request_keine_verbindung_message = 2131230927;
+			
+			// aapt resource value: 0x7f0800d0
+			public const int request_keine_verbindung_title = 2131230928;
+			
+			// aapt resource value: 0x7f0800d1
+			public const int spule_action_bar_title = 2131230929;
+			
+			// aapt resource value: 0x7f0800d2
+			public const int spule_bereits_erfasst_message = 2131230930;
+			
+			// aapt resource value: 0x7f0800d3
+			public const int spule_bereits_erfasst_title = 2131230931;
+			
+			// aapt resource value: 0x7f0800d4
+			public const int spule_entfernungs_angabe = 2131230932;
+			
+			// aapt resource value: 0x7f0800d5
+			public const int spule_loeschen_button = 2131230933;
+			
+			// aapt resource value: 0x7f0800d6
+			public const int spule_loeschen_message = 2131230934;
+			
+			// aapt resource value: 0x7f0800d7
+			public const int spule_loeschen_title = 2131230935;
+			
+			// aapt resource value: 0x7f0800d8
+			public const int spulenuebersicht_anzahl_spulen_format = 2131230936;
+			
+			// aapt resource value: 0x7f0800d9
+			public const int spulenuebersicht_help_body = 2131230937;
+			
+			// aapt resource value: 0x7f0800da
+			public const int SpulenUebersicht_ListElementKupferspulenAnzahlFormat = 2131230938;
+			
+			// aapt resource value: 0x7f0800db
+			public const int SpulenUebersicht_ListElementKupferspulenArtikelnummerFormat = 2131230939;
+			
+			// aapt resource value: 0x7f0800dc
+			public const int SpulenUebersicht_ListElementSpulennummerFormat = 2131230940;
+			
+			// aapt resource value: 0x7f0800dd
+			public const int spulenuebersichtViewSpulenScannenButton = 2131230941;
+			
+			// aapt resource value: 0x7f0800de
+			public const int start_help_body = 2131230942;
+			
+			// aapt resource value: 0x7f0800df
+			public const int startViewFreimeldungLoeschenButton = 2131230943;
+			
+			// aapt resource value: 0x7f0800e0
+			public const int ungueltige_client_version_message = 2131230944;
+			
+			// aapt resource value: 0x7f0800e1
+			public const int ungueltige_client_version_title = 2131230945;
+			
+			// aapt resource value: 0x7f0800e2
+			public const int ungueltige_e_mail_adresse_message = 2131230946;
+			
+			// aapt resource value: 0x7f0800e3
+			public const int ungueltige_e_mail_adresse_title = 2131230947;
+			
+			// aapt resource value: 0x7f0800e4
+			public const int ungueltige_email_message = 2131230948;
+			
+			// aapt resource value: 0x7f0800e5
+			public const int ungueltige_email_title = 2131230949;
+			
+			// aapt resource value: 0x7f0800e6
+			public const int ungueltige_nummer_message = 2131230950;
+			
+			// aapt resource value: 0x7f0800e7
+			public const int ungueltige_nummer_title = 2131230951;
+			
+			// aapt resource value: 0x7f0800e8
+			public const int ungueltige_plz_message = 2131230952;
+			
+			// aapt resource value: 0x7f0800e9
+			public const int ungueltige_plz_title = 2131230953;
+			
+			// aapt resource value: 0x7f0800ea
+			public const int ungueltiger_benutzername_message = 2131230954;
+			
+			// aapt resource value: 0x7f0800eb
+			public const int ungueltiger_benutzername_title = 2131230955;
+			
+			// aapt resource value: 0x7f0800ec
+			public const int wirklich_abmelden_button = 2131230956;
+			
+			// aapt resource value: 0x7f0800ed
+			public const int wirklich_abmelden_message = 2131230957;
+			
+			// aapt resource value: 0x7f0800ee
+			public const int wirklich_abmelden_title = 2131230958;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
