@@ -8,7 +8,11 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
     public enum ZXingReader {
         QRCodeReader,
         EAN128,
-        ITFReader
+        ITFReader,
+        /// <summary>
+        /// Tries every format ZXing knows.
+        /// </summary>
+        ZXing
     }
 
     public class CamaraZXingScannerSettings

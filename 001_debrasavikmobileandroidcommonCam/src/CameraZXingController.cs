@@ -7,7 +7,6 @@ using Android.Graphics;
 using Android.Hardware;
 using Android.OS;
 using Android.Views;
-using Org.Json;
 using ZXing;
 
 namespace de.brasavik.mobile.android.common.CameraZXingScanner

@@ -13,7 +13,7 @@ using LegacyBar.Library.BarActions;
 using Android.Content.PM;
 
 using de.brasavik.mobile.mono.qualanor.freimeldeapp;
-using de.brasavik.mobile.mono.qualanor.freimeldeapp.DataContext;
+using static de.brasavik.mobile.mono.qualanor.freimeldeapp.DataContext;
 
 namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 {
@@ -109,12 +109,12 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 
         /// <summary>
-        /// Only TitleText has a resource string; every other id returns null.
+        /// Only NeueGespeicherteKundenAbholdatenLabel has a resource string; every other id returns null.
         /// </summary>
         string IBaseViewController<AbholanschriftTexts>.GetViewText(AbholanschriftTexts id)
         {
             string text;
-            if (id == AbholanschriftTexts.TitleText) { text = this.Resources.GetString(Resource.String.Abholanschrift_Title); }
+            if (id == AbholanschriftTexts.NeueGespeicherteKundenAbholdatenLabel) { text = this.Resources.GetString(Resource.String.abholanschrift_neue_gespeicherte_kunden_abholdaten_label); }
             else { text = null; }
 
             return text;

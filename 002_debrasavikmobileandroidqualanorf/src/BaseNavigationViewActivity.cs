@@ -6,7 +6,6 @@ using Android.Views;
 using LegacyBar.Library.Bar;
 using LegacyBar.Library.BarActions;
 using System;
-using Java.IO;
 
 namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 {

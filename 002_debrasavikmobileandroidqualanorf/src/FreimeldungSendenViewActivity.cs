@@ -79,15 +79,13 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		{
 			switch(id)
 			{
-				case FreimeldungSendenTexts.FreimeldungSendenHauptmenuButton: return this.Resources.GetString(Resource.String.freimeldung_senden_main_menu_button);
-				case FreimeldungSendenTexts.FreimeldungSendenSendenErfolgreich: return this.Resources.GetString(Resource.String.freimeldung_senden_main_menu_button);
-				case FreimeldungSendenTexts.FreimeldungSendenAkzeptieren: return this.Resources.GetString(Resource.String.loadscreen_error_message);
-
-				case FreimeldungSendenTexts.FreimeldungSendenArtikelnummernFormatUngueltig: return this.Resources.GetString(Resource.String.freimeldung_senden_main_menu_button);
-				case FreimeldungSendenTexts.FreimeldungSendenArtikelnummernLegeFalsch: return this.Resources.GetString(Resource.String.loadscreen_error_message);
-				case FreimeldungSendenTexts.FreimeldungSendenSendenError: return this.Resources.GetString(Resource.String.freimeldung_senden_main_menu_button);
-				case FreimeldungSendenTexts.FreimeldungSendenSendenFehlerStatusmeldung: return this.Resources.GetString(Resource.String.loadscreen_error_message);
-
+				case FreimeldungSendenTexts.InitialStatus: return this.Resources.GetString(Resource.String.freimeldungSenden_status_message_textview);
+				case FreimeldungSendenTexts.UpdateClientIDStatus: return this.Resources.GetString(Resource.String.freimeldungSenden_status_message_textview);
+				case FreimeldungSendenTexts.UpdateClientIDError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case FreimeldungSendenTexts.UpdateFreimelderDatenStatus: return this.Resources.GetString(Resource.String.freimeldungSenden_status_message_textview);
+				case FreimeldungSendenTexts.UpdateFreimelderDatenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case FreimeldungSendenTexts.SendUnsentFreimeldungenStatus: return this.Resources.GetString(Resource.String.freimeldungSenden_status_message_textview);
+				case FreimeldungSendenTexts.SendUnsentFreimeldungenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
 				default: return "";
 			}
 		}

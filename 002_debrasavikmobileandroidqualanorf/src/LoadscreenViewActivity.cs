@@ -41,21 +41,22 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		}
 		
 		/// <summary>
-		/// Several status ids share one resource string; unknown ids return an empty string.
+		/// Every status shares one resource string and every error another; unknown ids return an
+		/// empty string.
 		/// </summary>
 		string IBaseViewController<LoadscreenTexts>.GetViewText(LoadscreenTexts id)
 		{
 			switch(id)
 			{
-				case LoadscreenTexts.LoadscreenStatusLoginValidierung: return this.Resources.GetString(Resource.String.loadscreen_status_login);
-				case LoadscreenTexts.LoadscreenStatusMessageDefault: return this.Resources.GetString(Resource.String.loadscreen_status_login);
-				case LoadscreenTexts.LoadscreenStatusMessageError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
-				case LoadscreenTexts.LoadscreenStatusMessageLoadError: return this.Resources.GetString(Resource.String.loadscreen_status_login);
-				case LoadscreenTexts.LoadscreenStatusMessageLoadProfilDaten: return this.Resources.GetString(Resource.String.loadscreen_error_message);
-				case LoadscreenTexts.LoadscreenStatusMessageLoginErfolgreich: return this.Resources.GetString(Resource.String.loadscreen_status_login);
-				case LoadscreenTexts.LoadscreenStatusMessageLoginFehlgeschlagen: return this.Resources.GetString(Resource.String.loadscreen_error_message);
-				case LoadscreenTexts.LoadscreenStatusSendeFehlgeschlagenTransferDaten: return this.Resources.GetString(Resource.String.freimeldung_senden_main_menu_button);
-				case LoadscreenTexts.LoadscreenStatusSendeTransferDaten: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.InitialStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.UpdateStammdatenStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.UpdateStammdatenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.UpdateClientIDStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.UpdateClientIDError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.UpdateFreimelderDatenStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.UpdateFreimelderDatenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.SendUnsentFreimeldungenStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
+				case LoadscreenTexts.SendUnsentFreimeldungenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
 				default: return "";
 			}
 		}

@@ -41,26 +41,25 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             string ret = null;
             switch (id)
             {
-                // The status texts are only the Yes or No resource strings, chosen per step.
-                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.aktualisiereKundendatendatenfoo:
+                // Status texts share the No string, the success the Yes string.
+                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.InitialStatus:
                     ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageNoText);
                     break;
-                    
-                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.aktualisiereKundendaten:
+                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.UpdateClientIDStatus:
                     ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageNoText);
                     break;
-                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.aktualisiereNochmalslosungsdatei:
+                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.UpdateFreimelderDatenStatus:
+                    ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageNoText);
+                    break;
+                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.UpdateFreimelderDatenSuccess:
                     ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageYesText);
                     break;
-                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.aktualisiereNochmalslosungsdatei2:
-                    ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageNoText);
+                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.UpdateClientIDError:
+                    ret = this.Resources.GetString(Resource.String.loadscreen_error_message);
                     break;
-                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.aktualisiereNochmalslosungsdatei3:
-                    ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageYesText);
+                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.UpdateFreimelderDatenError:
+                    ret = this.Resources.GetString(Resource.String.loadscreen_error_message);
                     break;
-                case mono.qualanor.freimeldeapp.RefreshKundendatenTexts.updateOptionaleDaten:
-                    ret = this.Resources.GetString(Resource.String.RefreshKundendatenViewStatusMessageNoText);
-                    break;                                                                           
                 default:
                     ret = "";
                     break;

@@ -6,7 +6,6 @@ using Android.Content.PM;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
-using Android.Support.V4.Content.Res;
 using Android.Views;
 using Android.Widget;
 using LegacyBar.Library.Bar;
@@ -60,10 +59,10 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		
 		string IBaseViewController<SpulenScanTexts>.GetViewText(SpulenScanTexts id)
 		{
-			if (id == SpulenScanTexts.ENTFERNUNGS_ANGABE)
+			if (id == SpulenScanTexts.Spulenanzahl)
 				return Resources.GetString (Resource.String.spule_entfernungs_angabe);
 
-			// Every id other than ENTFERNUNGS_ANGABE yields null.
+			// Every id other than Spulenanzahl yields null.
 			return null;
 		}
 
@@ -259,7 +258,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 			popToActivityIntent.PutExtra ("PopToActivity_EnterAnim", enterAnim);
 			popToActivityIntent.PutExtra ("PopToActivity_ExitAnim", exitAnim);
 
-			SetResult (Result.Ok, popToActivityIntent);
+			SetResult (Android.App.Result.Ok, popToActivityIntent);
 			Finish ();
 
 			// -1 for either animation means no transition is overridden.
@@ -267,7 +266,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 				OverridePendingTransition (enterAnim, exitAnim);
 		}
 
-		protected override void OnActivityResult (int requestCode, Result resultCode, Intent data)
+		protected override void OnActivityResult (int requestCode, Android.App.Result resultCode, Intent data)
 		{
 			// Results without the pop marker or without a target class are ordinary results and go
 			// to the base.

@@ -10,7 +10,6 @@ using Android.Support.V4.Content;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Java.IO;
 using Xamarin.Essentials;
 using LegacyBar.Library.Bar;
 
@@ -311,14 +310,14 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         #region IBaseViewController Members
 
         /// <summary>
-        /// Maps text ids to resource strings. Every id other than AnzahlSpulenTextViewFormat
+        /// Maps text ids to resource strings. Every id other than spulenanzahl
         /// returns null.
         /// </summary>
         string mono.qualanor.freimeldeapp.IBaseViewController<mono.qualanor.freimeldeapp.SpulenUebersichtTexts>.GetViewText(mono.qualanor.freimeldeapp.SpulenUebersichtTexts id)
         {
             string text = null;
 
-            if (id == mono.qualanor.freimeldeapp.SpulenUebersichtTexts.AnzahlSpulenTextViewFormat)
+            if (id == mono.qualanor.freimeldeapp.SpulenUebersichtTexts.spulenanzahl)
             {
                 text = Resources.GetString(Resource.String.spulenuebersicht_anzahl_spulen_format);
             }

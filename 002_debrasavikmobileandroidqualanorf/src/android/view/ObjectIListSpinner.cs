@@ -65,10 +65,8 @@ namespace android.view
         /// <changed>
         /// 13.04.2015, 
         /// </changed>
-        public ObjectIListSpinner(Context context, IAttributeSet attrs) : base(context)
+        public ObjectIListSpinner(Context context, IAttributeSet attrs) : base(context, attrs)
         {
-            // The attrs argument is not passed to the base Spinner here, so XML attributes set on
-            // this view are not applied by this constructor.
             this.initFocusWorkaround();
         }
         /// <summary>
