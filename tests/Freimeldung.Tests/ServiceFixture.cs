@@ -56,6 +56,7 @@ namespace Freimeldung.Tests
             ResetStatic(typeof(DataContext), "_Current");
             ResetStatic(typeof(SpulenNummernkreise), "_Local");
             ResetStatic(typeof(VerwaltungsloseArtikel), "_Local");
+            ResetStatic(typeof(LandPlzOrte), "<con>k__BackingField");
         }
 
         private static void ResetStatic(Type type, string field)

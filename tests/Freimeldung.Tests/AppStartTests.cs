@@ -1,0 +1,48 @@
+using de.brasavik.mobile.android.qualanor.freimeldeapp;
+using de.brasavik.mobile.mono.qualanor.freimeldeapp;
+using Android.ConsoleDevice;
+using Xunit;
+
+namespace Freimeldung.Tests
+{
+    /// <summary>Job 1: the load screen loads master data, registers the device and opens the login.</summary>
+    public class AppStartTests : System.IDisposable
+    {
+        private readonly ServiceFixture _f = new ServiceFixture();
+        public void Dispose() => _f.Dispose();
+
+        [Fact]
+        public void Start_LaedtStammdatenRegistriertUndOeffnetLogin()
+        {
+            Geraet.Starten();
+            Device.Tap("freimeldungStartenButton");
+
+            Assert.True(Device.RunUntil(() => Device.TopActivity is LoginHelpViewActivity), Device.ScreenText());
+            Assert.True(DataContext.GetCurrent().ClientID > 0);
+            Assert.NotEmpty(SpulenNummernkreise.GetLocal().List);
+            Assert.NotEmpty(VerwaltungsloseArtikel.GetLocal().List);
+        }
+
+        [Fact]
+        public void Start_OhneDienst_Ladefehler()
+        {
+            _f.StopService();
+            Geraet.Starten();
+            Device.Tap("freimeldungStartenButton");
+
+            Assert.True(Device.RunUntil(() => Device.TopActivity is LoadErrorViewActivity), Device.ScreenText());
+        }
+
+        [Fact]
+        public void Start_VeralteteClientVersion_Hinweis()
+        {
+            _f.Server.Seed.LowestClientVersion = "99.0";
+            Geraet.Starten();
+            Device.Tap("freimeldungStartenButton");
+
+            Assert.True(Device.RunUntil(() => Device.TopDialog != null), Device.ScreenText());
+            Assert.IsType<LoadscreenViewActivity>(Device.TopActivity);
+            Assert.Equal(0, DataContext.GetCurrent().ClientID);
+        }
+    }
+}
