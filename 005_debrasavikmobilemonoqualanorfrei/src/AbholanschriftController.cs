@@ -12,13 +12,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
     {
         private List<DataContext.GespeicherteKundenAbholdaten> _abholanschriften = new List<DataContext.GespeicherteKundenAbholdaten>();
         /// <summary>
-        /// The entry whose data the fields were last filled with; a repeated selection event for
-        /// it leaves the user's edits alone.
-        /// </summary>
-        private DataContext.GespeicherteKundenAbholdaten _angezeigteAbholanschrift;
-        /// <summary>
-        /// The places the place spinner holds; an unchanged list is not set again, so its
-        /// selection stays.
+        /// The places the place spinner holds.
         /// </summary>
         private List<string> _orte = new List<string>();
 
@@ -71,23 +65,12 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         {
         }
 
-        /// <summary>
-        /// The spinner's current selection counts: an event can arrive after a later selection.
-        /// </summary>
         public void AbholanschriftSpinner_ItemSelected(object sender, ItemSelectedEventArgs e)
         {
-            DataContext.GespeicherteKundenAbholdaten abholanschrift = ViewController.GetSelectedAbholanschrift();
-            if (abholanschrift == null)
+            if (e.Item is DataContext.GespeicherteKundenAbholdaten abholanschrift)
             {
-                abholanschrift = e.Item as DataContext.GespeicherteKundenAbholdaten;
+                ZeigeAbholanschrift(abholanschrift);
             }
-
-            if (abholanschrift == null || abholanschrift == _angezeigteAbholanschrift)
-            {
-                return;
-            }
-
-            ZeigeAbholanschrift(abholanschrift);
         }
 
         public void AbholanschriftLandSpinner_ItemSelected(object sender, ItemSelectedEventArgs e)
@@ -127,9 +110,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         }
 
         /// <summary>
-        /// Company, street, country, postcode and place are required. Times, loading aid and the
-        /// optional details the report already has are kept; what is still missing there is taken
-        /// from a chosen saved address.
+        /// Company, street, country, postcode and place are required. A chosen saved address brings
+        /// its times and optional details along; otherwise those the report has are kept.
         /// </summary>
         public void SaveAbholanschriftButton_Click(object sender, EventArgs e)
         {
@@ -146,16 +128,6 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             string plz = Trim(ViewController.GetPLZText());
             string ort = ViewController.GetSelectedOrt();
             string lkz = string.IsNullOrEmpty(land) ? null : LandPlzOrte.getLKZbyLand(land);
-
-            if (!string.IsNullOrEmpty(lkz) && !string.IsNullOrEmpty(plz) && string.IsNullOrEmpty(ort))
-            {
-                AktualisiereOrte(null);
-                if (_orte.Count == 0)
-                {
-                    ViewController.ShowUngueltigePlzAlertView();
-                    return;
-                }
-            }
 
             if (string.IsNullOrEmpty(firma) ||
                 string.IsNullOrEmpty(strasse) ||
@@ -174,10 +146,10 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 !(auswahl is DataContext.NeueGespeicherteKundenAbholdaten) &&
                 !(auswahl is DataContext.LeereGespeicherteKundenAbholdaten))
             {
-                UebernimmFehlendeAngaben(abholdaten, auswahl);
+                abholdaten = DataContext.Abholdaten.FromGespeicherteAbholdaten(auswahl);
             }
 
-            abholdaten.Kundennummer = freimeldung.Kundenstammdaten != null ? freimeldung.Kundenstammdaten.Kundennummer : abholdaten.Kundennummer;
+            abholdaten.Kundennummer = freimeldung.Kundenstammdaten.Kundennummer;
             abholdaten.Name = firma;
             abholdaten.NameZusatz = firmaOptional ?? "";
             abholdaten.Strasse = strasse;
@@ -197,8 +169,6 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         /// </summary>
         private void ZeigeAbholanschrift(DataContext.GespeicherteKundenAbholdaten abholanschrift)
         {
-            _angezeigteAbholanschrift = abholanschrift;
-
             if (abholanschrift is DataContext.NeueGespeicherteKundenAbholdaten)
             {
                 ViewController.SetFirmaText("");
@@ -260,30 +230,13 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 }
             }
 
-            if (!orte.SequenceEqual(_orte))
-            {
-                _orte = orte;
-                ViewController.SetOrtAuswahlDataSource(_orte);
-            }
+            _orte = orte;
+            ViewController.SetOrtAuswahlDataSource(_orte);
 
             if (gewuenschterOrt != null && _orte.Contains(gewuenschterOrt))
             {
                 ViewController.SetSelectedOrt(gewuenschterOrt);
             }
-        }
-
-        /// <summary>
-        /// Takes the times, remark and contact of a saved address where the report has none.
-        /// </summary>
-        private static void UebernimmFehlendeAngaben(DataContext.Abholdaten abholdaten, DataContext.GespeicherteKundenAbholdaten gespeichert)
-        {
-            if (abholdaten.MoBisDoVon == default(DateTime)) abholdaten.MoBisDoVon = gespeichert.MoBisDoVon;
-            if (abholdaten.MoBisDoBis == default(DateTime)) abholdaten.MoBisDoBis = gespeichert.MoBisDoBis;
-            if (abholdaten.FrVon == default(DateTime)) abholdaten.FrVon = gespeichert.FrVon;
-            if (abholdaten.FrBis == default(DateTime)) abholdaten.FrBis = gespeichert.FrBis;
-            if (string.IsNullOrEmpty(abholdaten.Bemerkung)) abholdaten.Bemerkung = gespeichert.Bemerkung;
-            if (string.IsNullOrEmpty(abholdaten.AnsprechpartnerAbh)) abholdaten.AnsprechpartnerAbh = gespeichert.AnsprechpartnerAbh;
-            if (string.IsNullOrEmpty(abholdaten.RufNrVoranmeldung)) abholdaten.RufNrVoranmeldung = gespeichert.RufNrVoranmeldung;
         }
 
         private static string Trim(string text)

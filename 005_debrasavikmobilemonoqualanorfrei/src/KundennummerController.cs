@@ -10,14 +10,10 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
     public class KundennummerController : BaseController<IKundennummerViewController, KundennummerTexts>
     {
         /// <summary>
-        /// The number the screen last showed, so a refilled list keeps the user's choice.
+        /// The number whose address the screen shows: a refilled list keeps it, and a selection
+        /// event for it changes nothing.
         /// </summary>
         private string _angezeigteKundennummer;
-        /// <summary>
-        /// Set while the switch alert is open, so a further selection event does not open a
-        /// second one.
-        /// </summary>
-        private bool _kundennummerWechselnAlertViewOffen;
 
         public KundennummerController(IKundennummerViewController viewController) : base(viewController)
         {
@@ -43,13 +39,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         /// </summary>
         public void KundennummerSpinner_ItemSelected(object sender, EventArgs e)
         {
-            if (_kundennummerWechselnAlertViewOffen)
-            {
-                return;
-            }
-
-            string kundennummer = ViewController.GetSelectedKundennummer();
-            DataContext.Kundenstammdaten kunde = FindeKunde(kundennummer);
+            DataContext.Kundenstammdaten kunde = FindeKunde(ViewController.GetSelectedKundennummer());
 
             if (kunde == null)
             {
@@ -57,22 +47,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 return;
             }
 
-            DataContext.Freimeldung freimeldung = CurrentDataContext.CurrentFreimeldung;
-            string freimeldungKundennummer = GetKundennummer(freimeldung);
-            if (freimeldung != null && !string.Equals(freimeldungKundennummer, kunde.Kundennummer))
+            if (kunde.Kundennummer == _angezeigteKundennummer)
             {
-                _kundennummerWechselnAlertViewOffen = true;
-                ViewController.ShowKundenummerWechselnAlertView(
-                    () =>
-                    {
-                        _kundennummerWechselnAlertViewOffen = false;
-                        KundennummerWechseln(kunde);
-                    },
-                    () =>
-                    {
-                        _kundennummerWechselnAlertViewOffen = false;
-                        KundennummerWechselnAbbrechen(freimeldungKundennummer);
-                    });
+                return;
+            }
+
+            if (IsAndererKunde(kunde))
+            {
+                ZeigeKundennummerWechselnAlertView(kunde);
                 return;
             }
 
@@ -80,8 +62,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         }
 
         /// <summary>
-        /// A running report of the selected customer is continued; otherwise a new report is
-        /// started for the selected customer.
+        /// A running report of the selected customer is continued; without a report a new one is
+        /// started. A report of another customer (its switch alert was dismissed) asks again.
         /// </summary>
         public void FreimeldungStartenButton_Click(object sender, EventArgs e)
         {
@@ -92,8 +74,13 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 return;
             }
 
-            if (CurrentDataContext.CurrentFreimeldung == null ||
-                !string.Equals(GetKundennummer(CurrentDataContext.CurrentFreimeldung), kunde.Kundennummer))
+            if (IsAndererKunde(kunde))
+            {
+                ZeigeKundennummerWechselnAlertView(kunde);
+                return;
+            }
+
+            if (CurrentDataContext.CurrentFreimeldung == null)
             {
                 StarteFreimeldung(kunde);
             }
@@ -104,6 +91,20 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         public void DatenAktualisierenButton_Click(object sender, EventArgs e)
         {
             ViewController.StartRefreshKundendatenView();
+        }
+
+        private bool IsAndererKunde(DataContext.Kundenstammdaten kunde)
+        {
+            return CurrentDataContext.CurrentFreimeldung != null &&
+                GetKundennummer(CurrentDataContext.CurrentFreimeldung) != kunde.Kundennummer;
+        }
+
+        private void ZeigeKundennummerWechselnAlertView(DataContext.Kundenstammdaten kunde)
+        {
+            string freimeldungKundennummer = GetKundennummer(CurrentDataContext.CurrentFreimeldung);
+            ViewController.ShowKundenummerWechselnAlertView(
+                () => KundennummerWechseln(kunde),
+                () => KundennummerWechselnAbbrechen(freimeldungKundennummer));
         }
 
         /// <summary>
