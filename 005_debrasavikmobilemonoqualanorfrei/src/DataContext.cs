@@ -1148,7 +1148,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                         resultException = ex;
                         continue;
                     }
-                    else if (ex != null)
+                    else if (!(ex is LoginCredentialsInvalidException) && !(ex is ClientIDInvalidException))
                     {
                         resultException = ex;
                         continue;

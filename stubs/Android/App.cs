@@ -211,7 +211,8 @@ namespace Android.App
             var results = top.PendingResults.ToList();
             top.PendingResults.Clear();
             foreach (var r in results) top.PerformActivityResult(r.Item1, r.Item2, r.Item3);
-            top.PerformResume();
+            // As on Android 9+: an activity that finished itself on the result is not resumed.
+            if (!top.IsFinishing) top.PerformResume();
         }
 
         static void GoHome()
