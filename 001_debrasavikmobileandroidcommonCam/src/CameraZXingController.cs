@@ -33,6 +33,10 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
         /// Starts in the past so the first decoded code is never treated as a repeat.
         /// </summary>
         private DateTime _lastResultTimestamp = new DateTime(1970, 1, 1);
+        /// <summary>
+        /// Held so the timer is not collected before it fires.
+        /// </summary>
+        private System.Threading.Timer _doubleResultTimer;
 
         public CameraZXingController(SurfaceView preview, CamaraZXingScannerSettings settings)
         {
@@ -339,7 +343,7 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
                     // after one second without raising FoundResult.
                     if (this._lastResultTimestamp > DateTime.UtcNow.AddSeconds(-_settings.DoubleResultTimeout) && String.Equals(_lastResultText, text))
                     {
-                        new System.Threading.Timer((state) =>
+                        _doubleResultTimer = new System.Threading.Timer((state) =>
                         {
                             if (this._camera != null)
                             {
