@@ -54,5 +54,29 @@ namespace Freimeldung.Tests
             LoginEingeben(eMail, passwort);
             Warten<StartViewActivity>();
         }
+
+        /// <summary>Anna, a new report through every report screen (times set, optional details
+        /// skipped) up to the reel overview.</summary>
+        public static void BisZurSpulenuebersicht()
+        {
+            Anmelden(ServiceFixture.AnnaEMail, ServiceFixture.AnnaPasswort);
+            Device.Tap("start_neue_freimeldung_button");
+            Warten<KundennummerViewActivity>();
+            Device.Tap("KundennummerFreimeldungStartenButton");
+            Warten<AbholanschriftViewActivity>();
+            Device.Tap("SaveAbholanschriftButton");
+            Warten<AbholangabenViewActivity>();
+            foreach (var (knopf, stunde) in new[] { ("MontagBisDonnerstagVon", 7), ("MontagBisDonnerstagBis", 16), ("FreitagVon", 7), ("FreitagBis", 13) })
+            {
+                Device.Tap("Abholangaben" + knopf + "PickTimeButton");
+                Device.SetTime(stunde, 0);
+                Device.Press("OK");
+            }
+            Device.Tap("AbholangabenLadehilfeVorhandenJaRadioButton");
+            Device.Tap("SaveAbholangabenButton");
+            Warten<OptionaleAbholangabenViewActivity>();
+            Device.Tap("OptionaleAbholangabenSkipButton");
+            Warten<SpulenUebersichtViewActivity>();
+        }
     }
 }

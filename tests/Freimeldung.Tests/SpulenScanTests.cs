@@ -27,7 +27,7 @@ namespace Freimeldung.Tests
         [Fact]
         public void Scan_SpuleErfasstDoppeltUngueltigManuellFertig()
         {
-            BisZurSpulenuebersicht();
+            Geraet.BisZurSpulenuebersicht();
             Device.Tap("spulenuebersicht_spulen_scannen_button");
             Geraet.Warten<SpulenScanViewActivity>();
 
@@ -98,28 +98,6 @@ namespace Freimeldung.Tests
                 controller.HandleMessage(m);
             }
             Assert.Equal(new[] { Spule1, Spule2 }, gefunden);
-        }
-
-        private static void BisZurSpulenuebersicht()
-        {
-            Geraet.Anmelden(ServiceFixture.AnnaEMail, ServiceFixture.AnnaPasswort);
-            Device.Tap("start_neue_freimeldung_button");
-            Geraet.Warten<KundennummerViewActivity>();
-            Device.Tap("KundennummerFreimeldungStartenButton");
-            Geraet.Warten<AbholanschriftViewActivity>();
-            Device.Tap("SaveAbholanschriftButton");
-            Geraet.Warten<AbholangabenViewActivity>();
-            foreach (var (knopf, stunde) in new[] { ("MontagBisDonnerstagVon", 7), ("MontagBisDonnerstagBis", 16), ("FreitagVon", 7), ("FreitagBis", 13) })
-            {
-                Device.Tap("Abholangaben" + knopf + "PickTimeButton");
-                Device.SetTime(stunde, 0);
-                Device.Press("OK");
-            }
-            Device.Tap("AbholangabenLadehilfeVorhandenJaRadioButton");
-            Device.Tap("SaveAbholangabenButton");
-            Geraet.Warten<OptionaleAbholangabenViewActivity>();
-            Device.Tap("OptionaleAbholangabenSkipButton");
-            Geraet.Warten<SpulenUebersichtViewActivity>();
         }
 
         /// <summary>The scanner on its own on a 480x800 preview surface, as the scan screen has it.</summary>

@@ -137,23 +137,7 @@ namespace Freimeldung.Tests
         [Fact]
         public void Job11_Senden_DurchAlleSeitenKommtBeimServiceAnUndZurueckZurStartseite()
         {
-            Geraet.Anmelden(ServiceFixture.AnnaEMail, ServiceFixture.AnnaPasswort);
-            Device.Tap("start_neue_freimeldung_button");
-            Geraet.Warten<KundennummerViewActivity>();
-            Device.Tap("KundennummerFreimeldungStartenButton");
-            Geraet.Warten<AbholanschriftViewActivity>();
-            Device.Tap("SaveAbholanschriftButton");
-            Geraet.Warten<AbholangabenViewActivity>();
-            foreach (string zeit in new[] { "MontagBisDonnerstagVon", "MontagBisDonnerstagBis", "FreitagVon", "FreitagBis" })
-            {
-                Device.Tap("Abholangaben" + zeit + "PickTimeButton");
-                Device.Press("OK");
-            }
-            Device.Tap("AbholangabenLadehilfeVorhandenJaRadioButton");
-            Device.Tap("SaveAbholangabenButton");
-            Geraet.Warten<OptionaleAbholangabenViewActivity>();
-            Device.Tap("OptionaleAbholangabenSkipButton");
-            Geraet.Warten<SpulenUebersichtViewActivity>();
+            Geraet.BisZurSpulenuebersicht();
             SpulennummerEingeben("150000002");
             Geraet.Warten<SpulenUebersichtViewActivity>();
 
