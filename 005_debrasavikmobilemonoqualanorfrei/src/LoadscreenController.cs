@@ -23,10 +23,11 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         /// </summary>
         private readonly Object commitMonitor = new Object();
         /// <summary>
-        /// Entered and never released, so at most one load error view is shown per controller
-        /// instance even if both updates fail.
+        /// Taken and never released, so at most one load error view is shown per controller
+        /// instance even if both updates fail. A semaphore, unlike a monitor, is not re-entrant, so
+        /// this holds when both callbacks run on the same thread.
         /// </summary>
-        private readonly Object _UpdateStammdatenErrorMonitor = new Object();
+        private readonly Semaphore _UpdateStammdatenErrorMonitor = new Semaphore(1, 1);
         private Semaphore _UpdateStammdatenSemaphore;
 
         public LoadscreenController(ILoadscreenViewController viewController)
@@ -83,7 +84,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
             if (ex != null) {
                 /// we need spulennummernkreise for all subsequent calls
                 if (SpulenNummernkreise.GetLocal().DataRevision == default(DateTime)) {
-                    if (Monitor.TryEnter(_UpdateStammdatenErrorMonitor)) {
+                    if (_UpdateStammdatenErrorMonitor.WaitOne(0)) {
                         ShowLoadErrorView();
                     }
                     // Released even on failure so the count stays in step; this path returns
@@ -110,7 +111,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
             if (ex != null) {
                 // we need verwaltunslose artikel for some subsequent calls
                 if (VerwaltungsloseArtikel.GetLocal().DataRevision == default(DateTime)) {
-                    if (Monitor.TryEnter(_UpdateStammdatenErrorMonitor)) {
+                    if (_UpdateStammdatenErrorMonitor.WaitOne(0)) {
                         ShowLoadErrorView();
                     }
                     _UpdateStammdatenSemaphore.Release();

@@ -31,6 +31,11 @@ namespace Freimeldung.Tests
             Device.Tap("freimeldungStartenButton");
 
             Assert.True(Device.RunUntil(() => Device.TopActivity is LoadErrorViewActivity), Device.ScreenText());
+            // Both updates fail; only one error screen may open, so one tap leads back.
+            Device.RunUntilIdle();
+            Device.Tap("LoadErrorViewExitButton");
+            Device.RunUntilIdle();
+            Assert.IsType<LoadscreenViewActivity>(Device.TopActivity);
         }
 
         [Fact]
