@@ -847,14 +847,15 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             }
         }
         /// <summary>
-        /// Connectivity problems are reported through the callback. Missing credentials throw
-        /// instead. The reachability check waits at most 5000 ms for the service host and port.
+        /// Missing credentials and connectivity problems are reported through the callback. The
+        /// reachability check waits at most 5000 ms for the service host and port.
         /// </summary>
         public async void SendUnsentFreimeldungen(SendUnsentFreimeldungenFinishedCallback callback)
         {
             if (!FreimelderLogin.AreLoginCredentialsPresent())
             {
-                throw new Exception("No LoginCredentialsPresent");
+                callback(new Exception("No LoginCredentialsPresent"));
+                return;
             }
 
             Freimelde_AppServiceClient ws = new Freimelde_AppServiceClient(Locations.AppServiceUrl);
@@ -897,6 +898,13 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             try
             {
                 _SendUnsentFreimeldungenCount = UnsentFreimeldungen.Count;
+                // An empty queue has nothing to send, and a semaphore needs a maximum count of at
+                // least one.
+                if (_SendUnsentFreimeldungenCount == 0)
+                {
+                    callback(null);
+                    return;
+                }
                 // The maximum count equals the number of reports, because every report releases
                 // exactly once, either on a user mismatch or in its completion handler.
                 _SendUnsentFreimeldungenSemaphore = new Semaphore(0, _SendUnsentFreimeldungenCount);
@@ -1021,10 +1029,10 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 throw new Exception("Freimeldung missing in DataContext");
             }
 
-            // The release happens before the response is evaluated. The finally block then
-            // guarantees that the last completion reports the batch, even on the early return or
-            // on an exception.
-            bool lastCall = _SendUnsentFreimeldungenSemaphore.Release(1) == (_SendUnsentFreimeldungenCount - 1);
+            // The release happens in the finally block, after this report's result is recorded, so
+            // the last completion reports the batch with every result in place, even on the early
+            // return or on an exception.
+            bool lastCall = false;
 
             try
             {
@@ -1094,6 +1102,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             }
             finally
             {
+                lastCall = _SendUnsentFreimeldungenSemaphore.Release(1) == (_SendUnsentFreimeldungenCount - 1);
                 if (lastCall)
                 {
                     SendUnsentFreimeldungen_Finished(state);

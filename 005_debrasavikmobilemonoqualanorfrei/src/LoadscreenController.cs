@@ -88,7 +88,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                         ShowLoadErrorView();
                     }
                     // Released even on failure so the count stays in step; this path returns
-                    // before the count check, so the chain never continues from here.
+                    // before the count check, and UpdateStammdaten_Complete stops the chain when
+                    // the other update is the last to report back.
                     _UpdateStammdatenSemaphore.Release();
                     return;
                 }
@@ -131,6 +132,12 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         /// any customer data call.
         /// </summary>
         private void UpdateStammdaten_Complete() {
+            // The last update to report back may be the one that succeeded while the other failed
+            // with no local data and showed the load error view; the chain stops then.
+            if (SpulenNummernkreise.GetLocal().DataRevision == default(DateTime) ||
+                VerwaltungsloseArtikel.GetLocal().DataRevision == default(DateTime)) {
+                return;
+            }
             if (CurrentDataContext.ClientID < 1) {
                 UpdateClientID();
                 return;

@@ -77,8 +77,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 } else if (ex is LoginDatenschutzMissingException) {
                     ShowDatenschutzMissingAlertView();
                 } else if (ex is ClientIDInvalidException) {
-                    // Registration retries the refresh itself; its failure paths do not re-enable
-                    // the login button, but this path does.
+                    // Registration retries the refresh itself; its failure paths re-enable the
+                    // login button too.
                     UpdateClientID();
                 } else {
                     ShowUnknownErrorAlertView("Error", "UnknownError");
@@ -101,12 +101,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
             String message) {
             if (ex != null) {
                 ShowLoginKeineInternetverbindungAlertView();
+                SetLoginButtonEnabled();
                 return;
             }
             // Same code rule as at startup: anything other than "0" means a rejected client
             // version.
             if (!code.Equals("0")) {
                 ShowUngueltigeClientVersionAlertView();
+                SetLoginButtonEnabled();
                 return;
             }
             if (CurrentDataContext.FreimelderLogin.AreLoginCredentialsPresent()) {
@@ -114,6 +116,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 return;
             }
             ShowUngueltigerBenutzernameAlertView();
+            SetLoginButtonEnabled();
         }
 
         private void SendUnsentFreimeldungen() {

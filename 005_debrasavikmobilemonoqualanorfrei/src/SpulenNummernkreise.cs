@@ -45,7 +45,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                             _local = (SpulenNummernkreise)ser.Deserialize(fs);
                             fs.Close();
                         }
-                        catch (XmlException)
+                        catch (InvalidOperationException)
                         {
                             File.Delete(path);
                             return null;
@@ -103,10 +103,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         {
             public UpdateFinishedCallback Callback { get; set; }
             public bool CallbackCalled { get; set; }
+            /// <summary>
+            /// Held so the timer is not collected before it fires.
+            /// </summary>
+            private System.Threading.Timer _countdownTimer;
 
             public void StartCountdown(int milliseconds)
             {
-                System.Threading.Timer timer = new System.Threading.Timer(StartCountdown_Callback, null, milliseconds, -1);
+                _countdownTimer = new System.Threading.Timer(StartCountdown_Callback, null, milliseconds, -1);
             }
 
             private void StartCountdown_Callback(Object state)
@@ -148,8 +152,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 if (!DataRevision.Equals(d))
                 {
                     DataRevision = d;
-                    List.Clear();
-                    List.AddRange(spulenNummernkreis);
+                    // A new list replaces the old one, so a reader meanwhile sees one whole list.
+                    List = new List<service.data.SpulenNummernkreis>(spulenNummernkreis);
                     SaveSpulenNummernkreise();
                 }
                 if (isCallbackValid)

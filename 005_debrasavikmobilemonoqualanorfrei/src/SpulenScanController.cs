@@ -32,9 +32,10 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 String checkSpulennummer = result.Substring(result.Length - 10, 9);
                 String checkSpulennummerCheckciffernMTV = result.Substring(result.Length - 1, 1);
                 // TryParse sets the out value to 0 when parsing fails, so a non-digit last
-                // character is checked as 0, not 10.
+                // character is set back to 10, which no check digit matches.
                 byte checkSpulennummerCheckciffernMTVInt = 10;                
-                Byte.TryParse(checkSpulennummerCheckciffernMTV, out checkSpulennummerCheckciffernMTVInt);
+                if (!Byte.TryParse(checkSpulennummerCheckciffernMTV, out checkSpulennummerCheckciffernMTVInt))
+                    checkSpulennummerCheckciffernMTVInt = 10;
                 String checkSpulennummerKundennummer;                
                 // Accepted if either check digit rule matches.
                 if(QualanorPruefalgorithmen.CheckSpulennummerEAN128MTV(

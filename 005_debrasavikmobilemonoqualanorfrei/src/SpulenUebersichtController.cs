@@ -86,9 +86,9 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         /// <param name="e">Die EventArgs</param>
         public void SendenButton_Click(object sender, EventArgs e)
         {
-            // The count check runs before the null check below, so a null CurrentFreimeldung
-            // throws here instead of being skipped.
-            if (CurrentDataContext.CurrentFreimeldung.validSpulenAnzahlForFreimeldung() == true)
+            // A null CurrentFreimeldung passes the count check and is skipped by the null check
+            // below.
+            if (CurrentDataContext.CurrentFreimeldung == null || CurrentDataContext.CurrentFreimeldung.validSpulenAnzahlForFreimeldung() == true)
             {
                 if (CurrentDataContext.CurrentFreimeldung != null)
                 {

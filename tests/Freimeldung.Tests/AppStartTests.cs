@@ -39,6 +39,48 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
+        public void Start_OhneDienstMitArtikelnAberOhneNummernkreise_BleibtBeimLadefehler()
+        {
+            _f.StopService();
+            VerwaltungsloseArtikel.GetLocal().DataRevision = new System.DateTime(2025, 10, 15);
+            DataContext.GetCurrent().ClientID = 5;
+            Geraet.Starten();
+            Device.Tap("freimeldungStartenButton");
+
+            // The articles fail with local data and report back last; the chain must not go on to the login.
+            Assert.True(Device.RunUntil(() => Device.TopActivity is LoadErrorViewActivity), Device.ScreenText());
+            Device.RunUntilIdle(1000);
+            Assert.IsType<LoadErrorViewActivity>(Device.TopActivity);
+        }
+
+        [Fact]
+        public void Start_BeschaedigteStammdatenDateien_WerdenNeuGeladen()
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(_f.Documents, "VerwaltungsloseArtikelDataContext.xml"), "<VerwaltungsloseArtikel><DataRev");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(_f.Documents, "SpulenNummernkreiseDataContext.xml"), "");
+            Geraet.Starten();
+            Device.Tap("freimeldungStartenButton");
+
+            Assert.True(Device.RunUntil(() => Device.TopActivity is LoginHelpViewActivity), Device.ScreenText());
+            Assert.NotEmpty(VerwaltungsloseArtikel.GetLocal().List);
+            Assert.NotEmpty(SpulenNummernkreise.GetLocal().List);
+        }
+
+        [Fact]
+        public void Start_WartendeFreimeldungOhneEinwilligung_OeffnetLoginUndBehaeltSie()
+        {
+            ServiceFixture.RegisterAndLogin(ServiceFixture.AnnaEMail, ServiceFixture.AnnaPasswort);
+            DataContext.GetCurrent().UnsentFreimeldungen.Add(new DataContext.Freimeldung());
+            DataContext.GetCurrent().InitialStartPassed();
+            _f.Server.Seed.FindUser(ServiceFixture.AnnaEMail).Datenschutz = false;
+            Geraet.Starten();
+            Device.Tap("freimeldungStartenButton");
+
+            Geraet.Warten<LoginViewActivity>();
+            Assert.Single(DataContext.GetCurrent().UnsentFreimeldungen);
+        }
+
+        [Fact]
         public void Start_VeralteteClientVersion_Hinweis()
         {
             _f.Server.Seed.LowestClientVersion = "99.0";

@@ -115,6 +115,8 @@ namespace Freimeldung.Tests
             Assert.Equal(2, File.ReadAllLines(_f.ReportsFile).Length);
             ServiceFixture.RestartApp();
             Assert.Empty(DataContext.GetCurrent().UnsentFreimeldungen);
+            // An empty queue is sent at once, without error.
+            Assert.Null(ServiceFixture.SendUnsentFreimeldungen());
         }
 
         [Fact]
