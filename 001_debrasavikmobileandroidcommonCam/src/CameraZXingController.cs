@@ -153,9 +153,9 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
             {
                 // A forced index outside the supported list, including the default -1, falls back
                 // to the optimal size.
-                if (_settings.ForcedPreviewSize >= 0 && _settings.ForcedPreviewSize < cameraParameters.SupportedPictureSizes.Count)
+                if (_settings.ForcedPreviewSize >= 0 && _settings.ForcedPreviewSize < cameraParameters.SupportedPreviewSizes.Count)
                 {
-                    _cameraImageSize = cameraParameters.SupportedPictureSizes[_settings.ForcedPreviewSize];
+                    _cameraImageSize = cameraParameters.SupportedPreviewSizes[_settings.ForcedPreviewSize];
                 }
                 else
                 {
@@ -167,9 +167,9 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
             }
             else
             {
-                if (_settings.ForcedPreviewSize >= 0 && _settings.ForcedPreviewSize < cameraParameters.SupportedPictureSizes.Count)
+                if (_settings.ForcedPreviewSize >= 0 && _settings.ForcedPreviewSize < cameraParameters.SupportedPreviewSizes.Count)
                 {
-                    _cameraImageSize = cameraParameters.SupportedPictureSizes[_settings.ForcedPreviewSize];
+                    _cameraImageSize = cameraParameters.SupportedPreviewSizes[_settings.ForcedPreviewSize];
                 }
                 else
                 {
@@ -254,14 +254,19 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
 
         public void AutoFocus()
         {
-            if (this._camera == null)
+            // Shares the lock with StopZXingReader, so the camera is not released between the
+            // check and the call when the focus loop calls from its own thread.
+            lock (_cameraInitialization)
             {
-                return;
-            }
+                if (this._camera == null)
+                {
+                    return;
+                }
 
-            if (!tokenSource.IsCancellationRequested)
-            {
-                _camera.AutoFocus(this);
+                if (!tokenSource.IsCancellationRequested)
+                {
+                    _camera.AutoFocus(this);
+                }
             }
         }
 
@@ -343,13 +348,15 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
                     // after one second without raising FoundResult.
                     if (this._lastResultTimestamp > DateTime.UtcNow.AddSeconds(-_settings.DoubleResultTimeout) && String.Equals(_lastResultText, text))
                     {
-                        _doubleResultTimer = new System.Threading.Timer((state) =>
+                        // The timer fires on a pool thread; the camera is armed on this handler's
+                        // thread.
+                        _doubleResultTimer = new System.Threading.Timer((state) => Post(() =>
                         {
                             if (this._camera != null)
                             {
                                 this._camera.SetOneShotPreviewCallback(_cameraPreviewCallback);
                             }
-                        }, null, 1000, -1);
+                        }), null, 1000, -1);
                         return;
                     }
 
