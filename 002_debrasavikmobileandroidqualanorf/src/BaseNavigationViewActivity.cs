@@ -180,13 +180,13 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         void mono.qualanor.freimeldeapp.IBaseViewController.RunDelayed(mono.qualanor.freimeldeapp.BaseController<mono.qualanor.freimeldeapp.IFreimeldungSendenViewController, mono.qualanor.freimeldeapp.FreimeldungSendenTexts>.UIThreadRunnable runnable, int milliseconds)
         {
             // Fires once after the given number of milliseconds. Elapsed is raised on a
-            // thread-pool thread, not the UI thread.
+            // thread-pool thread, so the runnable is posted to the UI thread.
             var t = new System.Timers.Timer();
             t.Interval = milliseconds;
             t.Elapsed += (object sender, System.Timers.ElapsedEventArgs e) =>
             {
                 t.Stop();
-                runnable();
+                RunOnUiThread(() => runnable());
             };
             t.Start();
         }

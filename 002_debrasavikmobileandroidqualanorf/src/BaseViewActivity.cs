@@ -91,8 +91,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		}
 
 		/// <summary>
-		/// The runnable fires once on a timer thread, not on the UI thread; it must post to the UI
-		/// thread itself to touch views.
+		/// The timer fires once on a timer thread; the runnable is posted from there to the UI
+		/// thread.
 		/// </summary>
 		void IBaseViewController.RunDelayed(BaseController<IFreimeldungSendenViewController, FreimeldungSendenTexts>.UIThreadRunnable runnable, int milliseconds)
 		{
@@ -103,7 +103,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 					// The timer is stopped before the runnable so a slow runnable is not called a
 					// second time.
 					t.Stop();
-					runnable();
+					RunOnUiThread(() => runnable());
 				}
 			);
 			t.Start();

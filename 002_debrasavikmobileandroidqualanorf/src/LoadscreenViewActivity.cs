@@ -41,8 +41,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		}
 		
 		/// <summary>
-		/// Every status shares one resource string and every error another; unknown ids return an
-		/// empty string.
+		/// Every status shares one resource string and every error another, except the send error,
+		/// which tells that the reports stay queued; unknown ids return an empty string.
 		/// </summary>
 		string IBaseViewController<LoadscreenTexts>.GetViewText(LoadscreenTexts id)
 		{
@@ -56,7 +56,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 				case LoadscreenTexts.UpdateFreimelderDatenStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
 				case LoadscreenTexts.UpdateFreimelderDatenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
 				case LoadscreenTexts.SendUnsentFreimeldungenStatus: return this.Resources.GetString(Resource.String.loadscreen_status_login);
-				case LoadscreenTexts.SendUnsentFreimeldungenError: return this.Resources.GetString(Resource.String.loadscreen_error_message);
+				case LoadscreenTexts.SendUnsentFreimeldungenError: return this.Resources.GetString(Resource.String.freimeldung_senden_keine_verbindung_message);
 				default: return "";
 			}
 		}

@@ -46,7 +46,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             SpaetesterAbholterminPickDateButton.Click += delegate
             {
                 // Uses the deprecated managed-dialog API; Android calls OnCreateDialog only the
-                // first time for this id and reuses that dialog afterwards.
+                // first time for this id and reuses that dialog afterwards. A cancel whose date
+                // callback never came must not swallow this opening's selection.
+                _datePickerCanceld = false;
                 ShowDialog(spaetesterAbholtermin_TIME_DIALOG_ID);
             };
             BemerkungenEditText = FindViewById<EditText>(Resource.Id.OptionaleAbholangabenBemerkungenEditText);

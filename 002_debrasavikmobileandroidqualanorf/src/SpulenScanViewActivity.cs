@@ -142,7 +142,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		protected override void OnStart ()
 		{
-			OnCreate (null);
+			base.OnStart ();
 		}
 		
 		protected override void OnResume()
@@ -167,13 +167,13 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		void IBaseViewController.RunDelayed (BaseController<IFreimeldungSendenViewController, FreimeldungSendenTexts>.UIThreadRunnable runnable, int milliseconds)
 		{
-			// One-shot timer: it stops itself on the first tick. The runnable runs on the timer's
-			// thread, not the UI thread, so UI work inside it must go through RunOnUIThread.
+			// One-shot timer: it stops itself on the first tick. The tick comes on the timer's
+			// thread, so the runnable is posted to the UI thread.
 			System.Timers.Timer t = new System.Timers.Timer();
 			t.Interval = milliseconds;
 			t.Elapsed += (object sender, System.Timers.ElapsedEventArgs e) => {
 				t.Stop();
-				runnable();
+				RunOnUiThread(() => runnable());
 			};
 			t.Start();
 		}

@@ -267,7 +267,7 @@ namespace android.view
                 this.PerformClick();
                 this._ClearFocus = true;
             }
-            else if (!conditionSelectionOnFocusGain && this.ViewToFocus != null)
+            else if (!conditionSelectionOnFocusGain && this.ViewToFocus != null && this.HasFocus)
             {
                 // wenn das Objekt in der Liste das einzig Richtige ist, dann springen wir sofort zum nächsten Element
                 this.ViewToFocus.RequestFocus();
