@@ -42,9 +42,8 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		}
 
 		/// <summary>
-		/// The callback is invoked on the calling thread right after the request body has been
-		/// sent, before this method returns. A null callback throws NullReferenceException once the
-		/// request has already been sent.
+		/// The callback is invoked once the response has arrived, usually on another thread. It may
+		/// be null; the result is then collected through the returned IAsyncResult.
 		/// </summary>
 		public IAsyncResult BeginRegisterClient(string registrationTicket, string registrationAuth, string clientVersion, AsyncCallback callback, object asyncState)
 		{
@@ -55,14 +54,13 @@ namespace de.brasavik.qualanor.freimelde_app.service
 				RegistrationAuth = registrationAuth,
 				ClientVersion = clientVersion
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState);
-			callback.Invoke(ar);
+			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
 			return ar;
 		}
 
 		/// <summary>
-		/// The action string must match the one used in BeginRegisterClient, because EndSoapRequest
-		/// receives it again.
+		/// Ends the request that BeginRegisterClient started; asyncResult must be the one it
+		/// returned.
 		/// </summary>
 		public string EndRegisterClient(IAsyncResult asyncResult, out string Message, out string Error, out string ClientID)
 		{
@@ -104,8 +102,8 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		}
 
 		/// <summary>
-		/// The callback is invoked synchronously after the request has been sent, so it cannot rely
-		/// on the response being ready.
+		/// The callback is invoked once the response has arrived, so it can call
+		/// EndSendeFreimeldeErfassung at once.
 		/// </summary>
 		public IAsyncResult BeginSendeFreimeldeErfassung(int clientID, string freimeldeAuth, DateTime? erfassungsdatum, data.Freimelder freimelder, data.Kundenstammdaten kundenstammdaten, data.Abholdaten abholdaten, data.FreimeldeErfassungPosition[] positionen, AsyncCallback callback, object asyncState)
 		{
@@ -120,8 +118,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 				Abholdaten = abholdaten,
 				Positionen = positionen
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState);
-			callback.Invoke(ar);
+			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
 			return ar;
 		}
 
@@ -159,8 +156,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		}
 
 		/// <summary>
-		/// The callback runs synchronously on the calling thread before the IAsyncResult is
-		/// returned.
+		/// The callback runs once the response has arrived; it may be null.
 		/// </summary>
 		public IAsyncResult BeginInitAuthentication(string UserIdentifier, AsyncCallback callback, object asyncState)
 		{
@@ -169,8 +165,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			{
 				UserIdentifier = UserIdentifier
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState);
-			callback.Invoke(ar);
+			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
 			return ar;
 		}
 
@@ -207,8 +202,8 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		}
 
 		/// <summary>
-		/// The callback runs synchronously on the calling thread before the IAsyncResult is
-		/// returned, and it must not be null.
+		/// The callback runs once the response has arrived, usually on another thread; it may be
+		/// null.
 		/// </summary>
 		public IAsyncResult BegingetFreimelderDaten(int clientID, string freimeldeAuth, string userIdentifier, DateTime? timestamp, AsyncCallback callback, object asyncState)
 		{
@@ -220,8 +215,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 				UserIdentifier = userIdentifier,
 				Timestamp = timestamp
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState);
-			callback.Invoke(ar);
+			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
 			return ar;
 		}
 
@@ -267,8 +261,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			{
 				knownDataRevision = knownDataRevision
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState);
-			callback.Invoke(ar);
+			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
 			return ar;
 		}
 
@@ -309,8 +302,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			{
 				knownDataRevision = knownDataRevision
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState);
-			callback.Invoke(ar);
+			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
 			return ar;
 		}
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -9,17 +10,30 @@ namespace de.brasavik.qualanor.freimelde_app.service
 	public class SoapServiceProxy
 	{
 		/// <summary>
-		/// Starts an asynchronous SOAP POST to Url. The body is serialized and fully written to the
-		/// request stream before BeginGetResponse, so only the response wait is asynchronous. No
-		/// callback is passed; completion is observed through the returned IAsyncResult.
+		/// The request each started call belongs to, so that EndSoapRequest ends that request.
 		/// </summary>
-		protected IAsyncResult BeginSoapRequest(string action, object req, object asyncState)
+		private static readonly ConditionalWeakTable<IAsyncResult, HttpWebRequest> _webRequests = new ConditionalWeakTable<IAsyncResult, HttpWebRequest>();
+
+		/// <summary>
+		/// Starts an asynchronous SOAP POST to Url. The body is serialized and fully written to the
+		/// request stream before BeginGetResponse, so only the response wait is asynchronous. The
+		/// callback, if any, is called once the response has arrived; completion can also be
+		/// observed through the returned IAsyncResult.
+		/// </summary>
+		protected IAsyncResult BeginSoapRequest(string action, object req, object asyncState, AsyncCallback callback = null)
 		{
 			XmlDocument xml = CreateSoapEnvelope(req);
 			HttpWebRequest webRequest = CreateWebRequest(this.Url, action);
 			InsertSoapEnvelopeIntoWebRequest(xml, webRequest);
 
-			return webRequest.BeginGetResponse(null, asyncState);
+			// The callback can run before BeginGetResponse returns, so it records the request too.
+			IAsyncResult asyncResult = webRequest.BeginGetResponse(callback == null ? null : new AsyncCallback(ar =>
+			{
+				_webRequests.AddOrUpdate(ar, webRequest);
+				callback(ar);
+			}), asyncState);
+			_webRequests.AddOrUpdate(asyncResult, webRequest);
+			return asyncResult;
 		}
 
 		/// <summary>
@@ -28,7 +42,9 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		/// </summary>
 		protected T EndSoapRequest<T>(IAsyncResult asyncResult, string action)
 		{
-			using (WebResponse webResponse = this.CreateWebRequest(this.Url, action).EndGetResponse(asyncResult))
+			HttpWebRequest webRequest;
+			_webRequests.TryGetValue(asyncResult, out webRequest);
+			using (WebResponse webResponse = webRequest.EndGetResponse(asyncResult))
 			{
 				using (StreamReader sr = new StreamReader(webResponse.GetResponseStream()))
 				{

@@ -45,6 +45,10 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         {
             public UpdateFinishedCallback Callback { get; set; }
             public bool CallbackCalled { get; set; }
+            /// <summary>
+            /// Held so the timer is not collected before it fires.
+            /// </summary>
+            private Timer _countdownTimer;
 
             /// <summary>
             /// One-shot timer: Timeout.Infinite as the period means StartCountdown_Callback runs
@@ -53,7 +57,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             public void StartCountdown(int milliseconds)
             {
                 //async countdown to status background
-                new Timer(StartCountdown_Callback, null, milliseconds, Timeout.Infinite);
+                _countdownTimer = new Timer(StartCountdown_Callback, null, milliseconds, Timeout.Infinite);
             }
             private void StartCountdown_Callback(object state)
             {
@@ -554,11 +558,16 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(DataContext));
 
-            // FileMode.Create truncates an existing file, so a shorter document leaves no stale
-            // XML behind.
-            using (FileStream fs = File.Open(filePath, FileMode.Create, FileAccess.Write))
+            // Send completions run at the same time and save from their own threads; the file is
+            // written by one at a time, under the lock they take for the queue.
+            lock (UnsentFreimeldungen)
             {
-                xmlSerializer.Serialize(fs, this);
+                // FileMode.Create truncates an existing file, so a shorter document leaves no stale
+                // XML behind.
+                using (FileStream fs = File.Open(filePath, FileMode.Create, FileAccess.Write))
+                {
+                    xmlSerializer.Serialize(fs, this);
+                }
             }
         }
         #endregion

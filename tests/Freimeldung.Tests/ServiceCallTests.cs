@@ -42,6 +42,20 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
+        public void Begin_CallbackAfterTheResponse_NoCallbackThroughTheResult()
+        {
+            var client = new de.brasavik.qualanor.freimelde_app.service.Freimelde_AppServiceClient(Locations.AppServiceUrl);
+
+            var done = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            client.BeginInitAuthentication(ServiceFixture.AnnaEMail, ar => done.TrySetResult(ar.IsCompleted && !string.IsNullOrEmpty(client.EndInitAuthentication(ar))), null);
+            Assert.True(ServiceFixture.Wait(done));
+
+            IAsyncResult withoutCallback = client.BeginInitAuthentication(ServiceFixture.AnnaEMail, null, "state");
+            Assert.Equal("state", withoutCallback.AsyncState);
+            Assert.False(string.IsNullOrEmpty(client.EndInitAuthentication(withoutCallback)));
+        }
+
+        [Fact]
         public void Register_ClientVersionTooOld_OtherCode()
         {
             _f.Server.Seed.LowestClientVersion = "99.0";
@@ -130,6 +144,22 @@ namespace Freimeldung.Tests
 
             Assert.Equal(clientID, Assert.IsType<ClientIDInvalidException>(ex).ClientID);
             Assert.Equal(0, DataContext.GetCurrent().ClientID);
+        }
+
+        [Fact]
+        public void SendUnsentFreimeldungen_UnknownClientID_ClientIDInvalidAndStayQueued()
+        {
+            ServiceFixture.RegisterAndLogin(ServiceFixture.AnnaEMail, ServiceFixture.AnnaPasswort);
+            // Several reports, so their answers arrive together and save the data at the same time.
+            for (int i = 1; i <= 8; i++)
+                QueueFreimeldung("10000000" + i);
+            _f.RestartService();
+
+            Assert.IsType<ClientIDInvalidException>(ServiceFixture.SendUnsentFreimeldungen());
+
+            ServiceFixture.RestartApp();
+            Assert.Equal(0, DataContext.GetCurrent().ClientID);
+            Assert.Equal(8, DataContext.GetCurrent().UnsentFreimeldungen.Count);
         }
 
         [Fact]
