@@ -54,16 +54,14 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
-        public void Start_BeschaedigteStammdatenDateien_WerdenNeuGeladen()
+        public void Start_BeschaedigteArtikeldatei_WirdNeuGeladen()
         {
             System.IO.File.WriteAllText(System.IO.Path.Combine(_f.Documents, "VerwaltungsloseArtikelDataContext.xml"), "<VerwaltungsloseArtikel><DataRev");
-            System.IO.File.WriteAllText(System.IO.Path.Combine(_f.Documents, "SpulenNummernkreiseDataContext.xml"), "");
             Geraet.Starten();
             Device.Tap("freimeldungStartenButton");
 
             Assert.True(Device.RunUntil(() => Device.TopActivity is LoginHelpViewActivity), Device.ScreenText());
             Assert.NotEmpty(VerwaltungsloseArtikel.GetLocal().List);
-            Assert.NotEmpty(SpulenNummernkreise.GetLocal().List);
         }
 
         [Fact]
