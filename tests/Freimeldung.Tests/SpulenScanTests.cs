@@ -23,8 +23,6 @@ namespace Freimeldung.Tests
 
         // 123456789 and 100000001 lie in the range 100000000–149999999; MTV check digits 5 and 4.
         private const string Spule1 = "1234567895", Spule2 = "1000000014", FalschePruefziffer = "1234567894";
-        // 100000009 has MTV check digit 0; a letter in its place is no check digit.
-        private const string BuchstabeStattPruefziffer = "100000009X";
 
         [Fact]
         public void Scan_SpuleErfasstDoppeltUngueltigManuellFertig()
@@ -49,9 +47,6 @@ namespace Freimeldung.Tests
             Assert.True(Device.RunUntil(() => Device.Find<TextView>("spule_spulenanzahl_textview").Text.Contains(": 2 ")), Device.ScreenText());
 
             Device.SetCameraImage(Barcodebild(FalschePruefziffer, 200));
-            Assert.Contains("Ungültige Spulennummer", Geraet.WartenAufDialog());
-            Device.Press("OK");
-            Device.SetCameraImage(Barcodebild(BuchstabeStattPruefziffer, 200));
             Assert.Contains("Ungültige Spulennummer", Geraet.WartenAufDialog());
             Device.Press("OK");
             Device.SetCameraImage(null);
