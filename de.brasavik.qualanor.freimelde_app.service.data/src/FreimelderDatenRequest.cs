@@ -14,7 +14,7 @@ namespace de.brasavik.qualanor.freimelde_app.service.data
         public string FreimeldeAuth;
         public string UserIdentifier;
         /// <summary>
-        /// Nullable, so the element is omitted when no timestamp is set.
+        /// Nullable, so the element goes out as xsi:nil when no timestamp is set.
         /// </summary>
         public DateTime? Timestamp;
         public FreimelderDatenRequest()

@@ -4,7 +4,7 @@ namespace de.brasavik.qualanor.freimelde_app.service.data
 {
     /// <summary>
     /// Pickup site for a report; every field is optional on the wire, and the nullable DateTime
-    /// values are left out of the XML when unset instead of being sent as a default date.
+    /// values go out as empty xsi:nil elements when unset instead of as a default date.
     /// </summary>
     public class Abholdaten
     {

@@ -12,7 +12,7 @@ namespace de.brasavik.qualanor.freimelde_app.service.data
         public int ClientID;
         public string FreimeldeAuth;
         /// <summary>
-        /// Nullable, so a missing capture date is omitted rather than sent as DateTime.MinValue.
+        /// Nullable, so a missing capture date goes out as xsi:nil rather than as DateTime.MinValue.
         /// </summary>
         public DateTime? Erfassungsdatum;
 
@@ -49,7 +49,7 @@ namespace de.brasavik.qualanor.freimelde_app.service.data
         public string Artikelnummer { get; set; }
         public int Anzahl { get; set; }
         /// <summary>
-        /// Nullable so an unknown capture method is omitted; a value outside the enum members
+        /// Nullable so an unknown capture method goes out as xsi:nil; a value outside the enum members
         /// cannot be serialized.
         /// </summary>
         public SpulenErfassungsart? Erfassungsart { get; set; }
