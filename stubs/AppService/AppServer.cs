@@ -1,8 +1,8 @@
 // Stand-in for the Freimelde-AppService, the SOAP web service the app talks to (not to be had
 // here). A small working server on HttpListener: one endpoint /Freimelde-AppService.svc, the
 // operation is picked by the SOAPAction header (the action strings of
-// Freimelde_AppServiceClient). Requests are read with the 004 data contracts, answers are written
-// as SOAPEnvelope<XxxResponse> (003), auth values are checked with the core's Cryptography (005).
+// Freimelde_AppServiceClient). Requests are read with the data contracts, answers are written
+// as SOAPEnvelope<XxxResponse> (SOAP client), auth values are checked with the core's Cryptography (005).
 // Master data and users come from a seed file (seed.json); registered client IDs live in memory
 // only; received reports are appended to a reports file (one JSON object per line).
 using System;

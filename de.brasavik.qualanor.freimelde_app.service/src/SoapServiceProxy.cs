@@ -40,7 +40,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		/// Deserializes the response body into SOAPEnvelope&lt;T&gt; and returns only the Body
 		/// content. The envelope attributes and namespace declarations are read but never exposed.
 		/// </summary>
-		protected T EndSoapRequest<T>(IAsyncResult asyncResult, string action)
+		protected T EndSoapRequest<T>(IAsyncResult asyncResult)
 		{
 			HttpWebRequest webRequest;
 			_webRequests.TryGetValue(asyncResult, out webRequest);
@@ -51,8 +51,8 @@ namespace de.brasavik.qualanor.freimelde_app.service
 					// The SOAPEnvelope<T> mapping requires the root element to be Envelope and
 					// Body to be in the SOAP 1.1 envelope namespace. A response in another
 					// namespace will not bind.
-					var x = new XmlSerializer(typeof(SOAPEnvelope<T>));
-					return ((SOAPEnvelope<T>)x.Deserialize(sr)).body;
+					var serializer = new XmlSerializer(typeof(SOAPEnvelope<T>));
+					return ((SOAPEnvelope<T>)serializer.Deserialize(sr)).body;
 				}
 			}
 		}
@@ -81,29 +81,23 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			string bodyxml = "";
 			if (bodyObject != null)
 			{
-
-				XmlSerializer ser = new XmlSerializer(bodyObject.GetType());
-				using (StringWriter stringWriter = new StringWriter())
-				using (MemoryStream memStm = new MemoryStream())
+				// The single empty namespace mapping stops XmlSerializer from adding its
+				// default xsi/xsd declarations to the body root element.
+				XmlSerializerNamespaces nsNone = new XmlSerializerNamespaces(new XmlQualifiedName[] { XmlQualifiedName.Empty });
+				var serializer = new XmlSerializer(bodyObject.GetType());
+				// The XML declaration must be omitted, because the fragment is spliced into
+				// the envelope string below. A second declaration inside Body would make
+				// LoadXml fail.
+				var writerSettings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true };
+				using (StringWriter textWriter = new StringWriter())
 				{
-					// The single empty namespace mapping stops XmlSerializer from adding its
-					// default xsi/xsd declarations to the body root element.
-					XmlSerializerNamespaces nsNone = new XmlSerializerNamespaces(new XmlQualifiedName[] { XmlQualifiedName.Empty });
-					var xts = new XmlSerializer(bodyObject.GetType());
-					// The XML declaration must be omitted, because the fragment is spliced into
-					// the envelope string below. A second declaration inside Body would make
-					// LoadXml fail.
-					var xtsettings = new XmlWriterSettings { Indent = true, OmitXmlDeclaration = true };
-					using (StringWriter textWriter = new StringWriter())
+					using (XmlWriter xmlWriter = XmlWriter.Create(textWriter, writerSettings))
 					{
-						using (XmlWriter xmlWriter = XmlWriter.Create(textWriter, xtsettings))
-						{
-							xts.Serialize(xmlWriter, bodyObject, nsNone);
+						serializer.Serialize(xmlWriter, bodyObject, nsNone);
 
-							// This is read inside the XmlWriter using block. Any output still
-							// buffered in the writer at this point is not yet in textWriter.
-							bodyxml = textWriter.ToString();
-						}
+						// Serialize flushes the writer, so textWriter already holds the whole
+						// fragment here.
+						bodyxml = textWriter.ToString();
 					}
 				}
 			}

@@ -34,7 +34,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			// is what waits for the response.
 			IAsyncResult ar = this.BeginSoapRequest(action, req, null);
 
-			var resp = this.EndSoapRequest<data.ClientRegistrationResponse>(ar, action);
+			var resp = this.EndSoapRequest<data.ClientRegistrationResponse>(ar);
 			Message = resp?.Body?.Message;
 			Error = resp?.Body?.Error;
 			ClientID = resp?.Body?.ClientID;
@@ -54,8 +54,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 				RegistrationAuth = registrationAuth,
 				ClientVersion = clientVersion
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
-			return ar;
+			return this.BeginSoapRequest(action, req, asyncState, callback);
 		}
 
 		/// <summary>
@@ -64,9 +63,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 		/// </summary>
 		public string EndRegisterClient(IAsyncResult asyncResult, out string Message, out string Error, out string ClientID)
 		{
-			string action = "http://freimelde-app.example/Freimelde_AppService/RegisterClient";
-
-			var resp = this.EndSoapRequest<data.ClientRegistrationResponse>(asyncResult, action);
+			var resp = this.EndSoapRequest<data.ClientRegistrationResponse>(asyncResult);
 			Message = resp?.Body?.Message;
 			Error = resp?.Body?.Error;
 			ClientID = resp?.Body?.ClientID;
@@ -95,7 +92,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			};
 			IAsyncResult ar = this.BeginSoapRequest(action, req, null);
 
-			var resp = this.EndSoapRequest<data.FreimeldeErfassungResponse>(ar, action);
+			var resp = this.EndSoapRequest<data.FreimeldeErfassungResponse>(ar);
 			Message = resp?.Body?.Message;
 			Error = resp?.Body?.Error;
 			return resp?.Body?.Code;
@@ -118,15 +115,12 @@ namespace de.brasavik.qualanor.freimelde_app.service
 				Abholdaten = abholdaten,
 				Positionen = positionen
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
-			return ar;
+			return this.BeginSoapRequest(action, req, asyncState, callback);
 		}
 
 		public string EndSendeFreimeldeErfassung(IAsyncResult asyncResult, out string Message, out string Error)
 		{
-			string action = "http://freimelde-app.example/Freimelde_AppService/SendeFreimeldeErfassung";
-
-			var resp = this.EndSoapRequest<data.FreimeldeErfassungResponse>(asyncResult, action);
+			var resp = this.EndSoapRequest<data.FreimeldeErfassungResponse>(asyncResult);
 			Message = resp?.Body?.Message;
 			Error = resp?.Body?.Error;
 			return resp?.Body?.Code;
@@ -152,7 +146,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 
 
 			// Returns null when the response has no body or no InitAuthenticationResult.
-			return this.EndSoapRequest<data.InitAuthenticationResponse>(ar, action)?.Body?.InitAuthenticationResult;
+			return this.EndSoapRequest<data.InitAuthenticationResponse>(ar)?.Body?.InitAuthenticationResult;
 		}
 
 		/// <summary>
@@ -165,15 +159,12 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			{
 				UserIdentifier = UserIdentifier
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
-			return ar;
+			return this.BeginSoapRequest(action, req, asyncState, callback);
 		}
 
 		public string EndInitAuthentication(IAsyncResult asyncResult)
 		{
-			string action = "http://freimelde-app.example/Freimelde_AppService/InitAuthentication";
-
-			return this.EndSoapRequest<data.InitAuthenticationResponse>(asyncResult, action)?.Body?.InitAuthenticationResult;
+			return this.EndSoapRequest<data.InitAuthenticationResponse>(asyncResult)?.Body?.InitAuthenticationResult;
 		}
 
 
@@ -194,7 +185,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			};
 			IAsyncResult ar = this.BeginSoapRequest(action, req, null);
 
-			var resp = this.EndSoapRequest<data.FreimelderDatenResponse>(ar, action);
+			var resp = this.EndSoapRequest<data.FreimelderDatenResponse>(ar);
 			message = resp?.Body?.Message;
 			data = resp?.Body?.Data;
 			error = resp?.Body?.Error;
@@ -215,15 +206,12 @@ namespace de.brasavik.qualanor.freimelde_app.service
 				UserIdentifier = userIdentifier,
 				Timestamp = timestamp
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
-			return ar;
+			return this.BeginSoapRequest(action, req, asyncState, callback);
 		}
 
 		public string EndgetFreimelderDaten(IAsyncResult asyncResult, out string message, out data.FreimelderDaten data, out string error)
 		{
-			string action = "http://freimelde-app.example/Freimelde_AppService/getFreimelderDaten";
-
-			var resp = this.EndSoapRequest<data.FreimelderDatenResponse>(asyncResult, action);
+			var resp = this.EndSoapRequest<data.FreimelderDatenResponse>(asyncResult);
 			message = resp?.Body?.Message;
 			data = resp?.Body?.Data;
 			error = resp?.Body?.Error;
@@ -245,7 +233,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			};
 			IAsyncResult ar = this.BeginSoapRequest(action, req, null);
 
-			var resp = this.EndSoapRequest<data.getSpulenNummernkreiseResponse>(ar, action);
+			var resp = this.EndSoapRequest<data.getSpulenNummernkreiseResponse>(ar);
 			// With no body, dataRevision falls back to DateTime.MinValue, for example
 			// 0001-01-01T00:00:00. Callers passing it back as knownDataRevision would then send
 			// that minimum value.
@@ -261,15 +249,12 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			{
 				knownDataRevision = knownDataRevision
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
-			return ar;
+			return this.BeginSoapRequest(action, req, asyncState, callback);
 		}
 
 		public data.SpulenNummernkreis[] EndgetSpulenNummernkreise(IAsyncResult asyncResult, out DateTime dataRevision)
 		{
-			string action = "http://freimelde-app.example/Freimelde_AppService/getSpulenNummernkreise";
-
-			var resp = this.EndSoapRequest<data.getSpulenNummernkreiseResponse>(asyncResult, action);
+			var resp = this.EndSoapRequest<data.getSpulenNummernkreiseResponse>(asyncResult);
 			dataRevision = resp?.Body?.dataRevision ?? default(DateTime);
 			return resp?.Body?.SpulenNummernkreise;
 		}
@@ -289,7 +274,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			};
 			IAsyncResult ar = this.BeginSoapRequest(action, req, null);
 
-			var resp = this.EndSoapRequest<data.getVerwaltungsloseArtikelResponse>(ar, action);
+			var resp = this.EndSoapRequest<data.getVerwaltungsloseArtikelResponse>(ar);
 			// Without a body this becomes DateTime.MinValue, and the method returns null.
 			dataRevision = resp?.Body?.dataRevision ?? default(DateTime);
 			return resp?.Body?.VerwaltungsloserArtikel;
@@ -302,15 +287,12 @@ namespace de.brasavik.qualanor.freimelde_app.service
 			{
 				knownDataRevision = knownDataRevision
 			};
-			IAsyncResult ar = this.BeginSoapRequest(action, req, asyncState, callback);
-			return ar;
+			return this.BeginSoapRequest(action, req, asyncState, callback);
 		}
 
 		public data.VerwaltungsloserArtikel[] EndgetVerwaltungsloseArtikel(IAsyncResult asyncResult, out DateTime dataRevision)
 		{
-			string action = "http://freimelde-app.example/Freimelde_AppService/getVerwaltungsloseArtikel";
-
-			var resp = this.EndSoapRequest<data.getVerwaltungsloseArtikelResponse>(asyncResult, action);
+			var resp = this.EndSoapRequest<data.getVerwaltungsloseArtikelResponse>(asyncResult);
 			dataRevision = resp?.Body?.dataRevision ?? default(DateTime);
 			return resp?.Body?.VerwaltungsloserArtikel;
 		}
@@ -326,7 +308,7 @@ namespace de.brasavik.qualanor.freimelde_app.service
 	[XmlRoot(ElementName = "Envelope", Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
 	public class SOAPEnvelope<T> {
 		[XmlAttribute(AttributeName = "soapenv", Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
-		public string soapenva { get; set; }
+		public string soapenv { get; set; }
 
 		/// <summary>
 		/// These attributes use the 2001 XMLSchema namespaces. This differs from the 1999
