@@ -8,14 +8,13 @@ using System.IO;
 using Plugin.Connectivity;
 using System.Collections.Generic;
 using System.Threading;
-using System.Dynamic;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 {
     /// <summary>
     /// Persisted as a whole to CurrentDataContext.xml in the user's documents folder through
-    /// XmlSerializer, so only public read/write state survives a restart. Private fields are not
-    /// written.
+    /// XmlSerializer, so only public state survives a restart: read/write properties and the lists
+    /// that their getters hand out. Private fields are not written.
     /// </summary>
     [Serializable]
     public class DataContext
@@ -522,12 +521,12 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
             if (File.Exists(filePath))
             {
-                using (StreamReader rw = new StreamReader(filePath))
+                using (StreamReader reader = new StreamReader(filePath))
                 {
                     try
                     {
-                        result = (DataContext)xmlDeserializer.Deserialize(rw);
-                        rw.Close();
+                        result = (DataContext)xmlDeserializer.Deserialize(reader);
+                        reader.Close();
                     }
                     catch (Exception ex) when (ex is XmlException || ex is InvalidOperationException)
                     {
@@ -673,7 +672,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
             try
             {
-                int clid = ClientID;
+                int clientId = ClientID;
                 string benutzername = FreimelderLogin.Benutzername;
                 DateTime timestamp = DateTime.Now;
                 // The auth value is derived from this same timestamp, which is also sent, so both
@@ -685,7 +684,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                     throw new Exception("No Internet Connection!");
                 }
 
-                ws.BegingetFreimelderDaten(clid, auth, benutzername, timestamp, new AsyncCallback(getFreimelderDaten_Finished), state);
+                ws.BegingetFreimelderDaten(clientId, auth, benutzername, timestamp, new AsyncCallback(getFreimelderDaten_Finished), state);
 
                 // The fallback timer is only started when cached data already exists. The
                 // callback's null result then lets the UI continue after 3 s with the old data,
@@ -725,9 +724,9 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             {
                 var ws = new Freimelde_AppServiceClient(Locations.AppServiceUrl);
                 FreimelderDaten freimelderDaten;
-                string errorCode, errorID, requestID;
+                string errorCode, message, error;
 
-                errorCode = ws.EndgetFreimelderDaten(ar, out errorID, out freimelderDaten, out requestID);
+                errorCode = ws.EndgetFreimelderDaten(ar, out message, out freimelderDaten, out error);
 
                 // Result code "0" means success. "12" means the client ID is invalid, "11" means
                 // invalid credentials and "13" is answered with LoginDatenschutzMissingException.
@@ -759,27 +758,27 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                             StrassenZusatz = kundendaten.Kundenstammdaten.StrasseZusatz,
                         });
 
-                        foreach (var abholdatenListe in kundendaten.AbholdatenListe)
+                        foreach (var abholdaten in kundendaten.AbholdatenListe)
                         {
                             // The customer number comes from the parent customer entry, because
                             // each pickup address is stored flat in one list and linked back only
                             // through this number.
                             GespeicherteKundenAbholdatenListe.Add(new GespeicherteKundenAbholdaten
                             {
-                                AnsprechpartnerAbh = abholdatenListe.Ansprechpartner,
-                                Bemerkung = abholdatenListe.Bemerkung,
-                                FrBis = abholdatenListe.Zeit_Fr_bis ?? default(DateTime),
-                                FrVon = abholdatenListe.Zeit_Fr_von ?? default(DateTime),
+                                AnsprechpartnerAbh = abholdaten.Ansprechpartner,
+                                Bemerkung = abholdaten.Bemerkung,
+                                FrBis = abholdaten.Zeit_Fr_bis ?? default(DateTime),
+                                FrVon = abholdaten.Zeit_Fr_von ?? default(DateTime),
                                 Kundennummer = kundendaten.Kundenstammdaten.Kundennummer,
-                                LKZ = abholdatenListe.LKZ,
-                                MoBisDoBis = abholdatenListe.Zeit_Mo_Do_bis ?? default(DateTime),
-                                MoBisDoVon = abholdatenListe.Zeit_Mo_Do_von ?? default(DateTime),
-                                Name = abholdatenListe.Name,
-                                NameZusatz = abholdatenListe.NameZusatz,
-                                Ort = abholdatenListe.Ort,
-                                PLZ = abholdatenListe.PLZ,
-                                RufNrVoranmeldung = abholdatenListe.Telefon,
-                                Strasse = abholdatenListe.Strasse
+                                LKZ = abholdaten.LKZ,
+                                MoBisDoBis = abholdaten.Zeit_Mo_Do_bis ?? default(DateTime),
+                                MoBisDoVon = abholdaten.Zeit_Mo_Do_von ?? default(DateTime),
+                                Name = abholdaten.Name,
+                                NameZusatz = abholdaten.NameZusatz,
+                                Ort = abholdaten.Ort,
+                                PLZ = abholdaten.PLZ,
+                                RufNrVoranmeldung = abholdaten.Telefon,
+                                Strasse = abholdaten.Strasse
                             });
                         }
                     }
@@ -1047,11 +1046,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             {
                 var ws = new Freimelde_AppServiceClient(Locations.AppServiceUrl);
 
-                string response = "";
-                string errorID = "";
-                string requestID = "";
-
-                response = ws.EndSendeFreimeldeErfassung(ar, out errorID, out requestID);
+                string message, error;
+                string response = ws.EndSendeFreimeldeErfassung(ar, out message, out error);
                 
 
                 if (string.Equals("0", response))
@@ -1096,7 +1092,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
                 {
                     lock (_SendUnsentFreimeldungenExceptions)
                     {
-                        _SendUnsentFreimeldungenExceptions[state.SendIndex] = new Exception("code: " + response + "; message: " + errorID + "; error: " + requestID);
+                        _SendUnsentFreimeldungenExceptions[state.SendIndex] = new Exception("code: " + response + "; message: " + message + "; error: " + error);
                     }
                     return;
                 }

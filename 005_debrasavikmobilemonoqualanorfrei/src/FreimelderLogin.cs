@@ -55,7 +55,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         /// <returns></returns>
         static private string EncodePassword(string pass, string codedSalt)
         {
-            // Create a encoder with the specified parameters.
+            // Decode the salt and encode the password as UTF-16.
             byte[] byteSalt = Convert.FromBase64String(codedSalt);
             byte[] bytePass = Encoding.Unicode.GetBytes(pass);
             // Combine the two types of array
@@ -94,7 +94,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
         private static string calcFreimeldeAuth(int clientID, string userIdentifier, string passwordHash, DateTime timestamp)
         {
-            // create Authstring and save in Freimeldung Object
+            // create Authstring
             return Cryptography.Hash(Cryptography.EncryptString(clientID + userIdentifier + timestamp.ToString("yyyyMMddHHmmss"), passwordHash));
         }
     }

@@ -21,17 +21,17 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         DataContext.GespeicherteKundenAbholdaten GetSelectedAbholanschrift();
         void SetSelectedAbholanschrift(DataContext.GespeicherteKundenAbholdaten item);
         string GetFirmaText();
-        void SetFirmaText(string p);
+        void SetFirmaText(string firma);
         string GetFirmaOptionalText();
-        void SetFirmaOptionalText(string p);
+        void SetFirmaOptionalText(string firmaOptional);
         string GetStrasseText();
-        void SetStrasseText(string p);
+        void SetStrasseText(string strasse);
         string GetSelectedLand();
         void SetSelectedLand(string land);
         string GetPLZText();
-        void SetPLZText(string p);
+        void SetPLZText(string plz);
         string GetSelectedOrt();
-        void SetSelectedOrt(string p);
+        void SetSelectedOrt(string ort);
 
         void ShowUngueltigePlzAlertView();
         void ShowUngueltigeAngabenAlertView();

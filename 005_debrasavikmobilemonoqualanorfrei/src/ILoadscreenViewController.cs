@@ -28,8 +28,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
         void SetStatusMessage(String message);
         /// <summary>
-        /// Unlike the other alert methods here, these take no callback, so the controller gets no
-        /// button result from them.
+        /// Takes no callback, so the controller gets no button result from the alert.
         /// </summary>
         void ShowUngueltigeClientVersionAlertView();
         void ShowLoginView();

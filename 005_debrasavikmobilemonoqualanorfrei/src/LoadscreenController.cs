@@ -18,8 +18,8 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         private static readonly int UPDATE_STAMMDATEN_PARTIAL_COUNT = 2;
 
         /// <summary>
-        /// Guards against a second commit click starting the sequence twice while the first call is
-        /// still running on this thread.
+        /// Drops a commit click that comes from another thread while a click is starting the
+        /// sequence; the sequence then goes on in its completion callbacks.
         /// </summary>
         private readonly Object commitMonitor = new Object();
         /// <summary>
@@ -27,7 +27,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         /// instance even if both updates fail. A semaphore, unlike a monitor, is not re-entrant, so
         /// this holds when both callbacks run on the same thread.
         /// </summary>
-        private readonly Semaphore _UpdateStammdatenErrorMonitor = new Semaphore(1, 1);
+        private readonly Semaphore _UpdateStammdatenErrorSemaphore = new Semaphore(1, 1);
         private Semaphore _UpdateStammdatenSemaphore;
 
         public LoadscreenController(ILoadscreenViewController viewController)
@@ -56,15 +56,13 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         }
 
         internal void StartLoadscreenProcess() {
-            String statusMessage = getViewText(LoadscreenTexts.InitialStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(LoadscreenTexts.InitialStatus));
             SetLoadSpinnerVisibility(true);
             UpdateStammdaten();
         }
 
         private void UpdateStammdaten() {
-            String statusMessage = getViewText(LoadscreenTexts.UpdateStammdatenStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(LoadscreenTexts.UpdateStammdatenStatus));
             // Starts at zero and counts completed partial updates; with a maximum of 2, a third
             // Release would throw.
             _UpdateStammdatenSemaphore = new Semaphore(0, UPDATE_STAMMDATEN_PARTIAL_COUNT);
@@ -76,15 +74,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
 
         private void UpdateSpulenNummernkreise_Complete(Exception ex) {
             if (ex != null) {
-                String statusMessage = getViewText(LoadscreenTexts.UpdateStammdatenError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(LoadscreenTexts.UpdateStammdatenError));
             }
             // A failed update is only fatal when no earlier local data exists, which a
             // DataRevision still at its default value shows.
             if (ex != null) {
                 /// we need spulennummernkreise for all subsequent calls
                 if (SpulenNummernkreise.GetLocal().DataRevision == default(DateTime)) {
-                    if (_UpdateStammdatenErrorMonitor.WaitOne(0)) {
+                    if (_UpdateStammdatenErrorSemaphore.WaitOne(0)) {
                         ShowLoadErrorView();
                     }
                     // Released even on failure so the count stays in step; this path returns
@@ -104,15 +101,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
 
         private void UpdateVerwaltungsloseArtikel_Complete(Exception ex) {
             if (ex != null) {
-                String statusMessage = getViewText(LoadscreenTexts.UpdateStammdatenError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(LoadscreenTexts.UpdateStammdatenError));
             }
             // Same rule as for the number ranges: stale local articles are accepted, missing ones
             // stop the chain.
             if (ex != null) {
                 // we need verwaltunslose artikel for some subsequent calls
                 if (VerwaltungsloseArtikel.GetLocal().DataRevision == default(DateTime)) {
-                    if (_UpdateStammdatenErrorMonitor.WaitOne(0)) {
+                    if (_UpdateStammdatenErrorSemaphore.WaitOne(0)) {
                         ShowLoadErrorView();
                     }
                     _UpdateStammdatenSemaphore.Release();
@@ -150,24 +146,21 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         }
 
         private void UpdateClientID() {
-            String statusMessage = getViewText(LoadscreenTexts.UpdateClientIDStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(LoadscreenTexts.UpdateClientIDStatus));
             ClientIDRegistration.Register(UpdateClientID_Complete);
         }
 
         private void UpdateClientID_Complete(Exception ex, String code,
             String message) {
             if (ex != null) {
-                String statusMessage = getViewText(LoadscreenTexts.UpdateClientIDError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(LoadscreenTexts.UpdateClientIDError));
                 ShowLoadErrorView();
                 return;
             }
             // A code other than "0" is treated as a rejected client version and stops the chain
             // with an alert instead of continuing.
             if (!code.Equals("0")) {
-                String statusMessage = getViewText(LoadscreenTexts.UpdateClientIDError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(LoadscreenTexts.UpdateClientIDError));
                 ShowUngueltigeClientVersionAlertView();
                 return;
             }
@@ -179,8 +172,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         }
 
         private void UpdateFreimelderDaten() {
-            String statusMessage = getViewText(LoadscreenTexts.UpdateFreimelderDatenStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(LoadscreenTexts.UpdateFreimelderDatenStatus));
             CurrentDataContext.UpdateFreimelderDaten(UpdateFreimelderDaten_Complete);
         }
 
@@ -198,8 +190,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                     StartApp();
                     return;
                 }
-                String statusMessage = getViewText(LoadscreenTexts.UpdateFreimelderDatenError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(LoadscreenTexts.UpdateFreimelderDatenError));
             }
             // Other errors are only shown as status; any stored unsent reports are still sent
             // afterwards.
@@ -211,15 +202,13 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         }
 
         private void SendUnsentFreimeldungen() {
-            String statusMessage = getViewText(LoadscreenTexts.SendUnsentFreimeldungenStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(LoadscreenTexts.SendUnsentFreimeldungenStatus));
             CurrentDataContext.SendUnsentFreimeldungen(SendUnsentFreimeldungen_Complete);
         }
 
         private void SendUnsentFreimeldungen_Complete(Exception ex) {
             if (ex != null) {
-                String statusMessage = getViewText(LoadscreenTexts.SendUnsentFreimeldungenError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(LoadscreenTexts.SendUnsentFreimeldungenError));
             }
             // Resetting the ID to 0 and saving it makes the next start register again even if this
             // registration fails.

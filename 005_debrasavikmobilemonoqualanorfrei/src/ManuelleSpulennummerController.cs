@@ -21,16 +21,16 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
             DataContext.Spule newSpule = null;
             bool isDuplicate = false;
             String checkSpulennummerValue = ViewController.GetSpulennummerText();
-            String checkSpulennummerKundennummer;
+            String artikelnummer;
             // Numbers shorter than 9 characters are rejected before the range check; a null text
             // is treated as invalid.
             if(checkSpulennummerValue != null &&
                 checkSpulennummerValue.Length >= 9 &&
-                SpulenNummernkreise.CheckSpulennummer(checkSpulennummerValue, out checkSpulennummerKundennummer)
+                SpulenNummernkreise.CheckSpulennummer(checkSpulennummerValue, out artikelnummer)
             ) {
                 newSpule = new DataContext.Spule(checkSpulennummerValue, SpulenErfassungsart.EINGABE);
                 // The out value of the range check is stored as the article number.
-                newSpule.Artikelnummer = checkSpulennummerKundennummer;
+                newSpule.Artikelnummer = artikelnummer;
                 foreach(DataContext.Spule oSpule in CurrentDataContext.CurrentFreimeldung.Spulen) {
                     // Duplicates are found by exact string comparison with drums already in the
                     // current report; entries with null numbers are skipped.

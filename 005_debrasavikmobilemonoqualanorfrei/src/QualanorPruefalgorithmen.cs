@@ -38,14 +38,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             if (auftragsnummer == null || auftragsnummer.Length < 9 || auftragsnummer.Length > 10)
                 throw new ArgumentException("auftragsnummer hat die falsche Länge");
 
-            byte[] b = StringToByteArray(auftragsnummer);
-            byte[] f = { 3, 1, 3, 1, 3, 1, 3, 1, 3, 0 };
+            byte[] zeichen = StringToByteArray(auftragsnummer);
+            byte[] gewichte = { 3, 1, 3, 1, 3, 1, 3, 1, 3, 0 };
             int pz = 0; // prüfziffer
             int m = 10; // modulo
             int s = 48; // startzeichen
 
-            for (int i = 0; i < b.Length; i++)
-                pz += ((b[i] - s) * f[i]);
+            for (int i = 0; i < zeichen.Length; i++)
+                pz += ((zeichen[i] - s) * gewichte[i]);
 
             pz = pz % m;
             pz = m - pz;
@@ -94,14 +94,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             else if (spulennummer == null || (spulennummer.Length != 19 && spulennummer.Length != 20))
                 throw new ArgumentException("spulennummer hat die falsche Länge");
 
-            byte[] b = StringToByteArray(spulennummer);
-            byte[] f = { 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 0 };
+            byte[] zeichen = StringToByteArray(spulennummer);
+            byte[] gewichte = { 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 1, 3, 0 };
             int pz = 0; // prüfziffer
             int m = 10; // modulo
             int s = 48; // startzeichen
 
-            for (int i = 0; i < b.Length; i++)
-                pz += ((b[i] - s) * f[i]);
+            for (int i = 0; i < zeichen.Length; i++)
+                pz += ((zeichen[i] - s) * gewichte[i]);
 
             pz = pz % m;
             pz = m - pz;
@@ -152,14 +152,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             else if (spulennummer == null || (spulennummer.Length != 9 && spulennummer.Length != 10))
                 throw new ArgumentException("spulennummer hat die falsche Länge");
 
-            byte[] b = StringToByteArray(spulennummer);
-            byte[] f = { 3, 1, 3, 1, 3, 1, 3, 1, 3, 0 };
+            byte[] zeichen = StringToByteArray(spulennummer);
+            byte[] gewichte = { 3, 1, 3, 1, 3, 1, 3, 1, 3, 0 };
             int pz = 0; // prüfziffer
             int m = 10; // modulo
             int s = 48; // startzeichen
 
-            for (int i = 0; i < b.Length; i++)
-                pz += ((b[i] - s) * f[i]);
+            for (int i = 0; i < zeichen.Length; i++)
+                pz += ((zeichen[i] - s) * gewichte[i]);
 
             pz = pz % m;
             pz = m - pz;

@@ -4,8 +4,9 @@ using de.brasavik.qualanor.freimelde_app.service.data;
 
 namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
     /// <summary>
-    /// Refreshes customer data and registers the client ID at most once per controller instance
-    /// before sending the user back to login.
+    /// Refreshes customer data, registering the client ID at most once per controller instance,
+    /// and returns to the previous view; without login data, or when the login or the
+    /// registration fails, it sends the user back to login.
     /// </summary>
     public class RefreshKundendatenController :
         BaseController<IRefreshKundendatenViewController, RefreshKundendatenTexts> {
@@ -19,8 +20,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         }
 
         public override void InitView() {
-            String statusMessage = getViewText(RefreshKundendatenTexts.InitialStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(RefreshKundendatenTexts.InitialStatus));
         }
 
         public override void ReInitView() {
@@ -49,16 +49,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
 
         private void UpdateClientID() {
             clientIDTry += 1;
-            String statusMessage = getViewText(RefreshKundendatenTexts.UpdateClientIDStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateClientIDStatus));
             ClientIDRegistration.Register(UpdateClientID_Complete);
         }
 
         private void UpdateClientID_Complete(Exception ex, String code,
             String message) {
             if (ex != null) {
-                String statusMessage = getViewText(RefreshKundendatenTexts.UpdateClientIDError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateClientIDError));
                 // The empty callback leaves the user on this view after the no-connection alert.
                 ShowRefreshKeineInternetverbindungAlertView(() => {
                     /// nothing
@@ -66,9 +64,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 return;
             }
             if (!code.Equals("0")) {
-                String statusMessage =
-                    getViewText(RefreshKundendatenTexts.UpdateClientIDError);
-                SetStatusMessage(statusMessage);
+                SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateClientIDError));
                 ShowUngueltigeClientVersionAlertView();
                 return;
             }
@@ -83,9 +79,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
         }
 
         private void UpdateFreimelderDaten() {
-            String statusMessage =
-                getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenStatus);
-            SetStatusMessage(statusMessage);
+            SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenStatus));
             CurrentDataContext.UpdateFreimelderDaten(UpdateFreimelderDaten_Complete);
         }
 
@@ -99,17 +93,13 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 }
                 if (ex is LoginCredentialsInvalidException ||
                     (ex is ClientIDInvalidException && clientIDTry > 0) ) {
-                    String statusMessage =
-                        getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenError);
-                    SetStatusMessage(statusMessage);
+                    SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenError));
                     ViewController.RunDelayed(() => {
                         ViewController.ReturnToLoginView();
                     }, 500);
                     return;
                 }
-                String statusMessage2 =
-                    getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenError);
-                SetStatusMessage(statusMessage2);
+                SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenError));
                 // Other errors count as connection problems; after the alert, the user returns to
                 // the previous view rather than to login.
                 ViewController.RunDelayed(() => {
@@ -119,9 +109,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 }, 500);
                 return;
             }
-            String statusMessage3 =
-                getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenSuccess);
-            SetStatusMessage(statusMessage3);
+            SetStatusMessage(getViewText(RefreshKundendatenTexts.UpdateFreimelderDatenSuccess));
             ViewController.RunDelayed(() => {
                 ViewController.ReturnToParentView();
             }, 500);

@@ -110,7 +110,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
 
             public void StartCountdown(int milliseconds)
             {
-                _countdownTimer = new System.Threading.Timer(StartCountdown_Callback, null, milliseconds, -1);
+                _countdownTimer = new System.Threading.Timer(StartCountdown_Callback, null, milliseconds, System.Threading.Timeout.Infinite);
             }
 
             private void StartCountdown_Callback(Object state)
@@ -146,14 +146,14 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
             try
             {
                 service.Freimelde_AppServiceClient proxy = new service.Freimelde_AppServiceClient(Locations.AppServiceUrl);
-                DateTime d;
-                service.data.SpulenNummernkreis[] spulenNummernkreis = proxy.EndgetSpulenNummernkreise(ar, out d);
+                DateTime dataRevision;
+                service.data.SpulenNummernkreis[] nummernkreise = proxy.EndgetSpulenNummernkreise(ar, out dataRevision);
 
-                if (!DataRevision.Equals(d))
+                if (!DataRevision.Equals(dataRevision))
                 {
-                    DataRevision = d;
+                    DataRevision = dataRevision;
                     // A new list replaces the old one, so a reader meanwhile sees one whole list.
-                    List = new List<service.data.SpulenNummernkreis>(spulenNummernkreis);
+                    List = new List<service.data.SpulenNummernkreis>(nummernkreise);
                     SaveSpulenNummernkreise();
                 }
                 if (isCallbackValid)

@@ -30,25 +30,25 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp {
                 // The last 10 characters are the 9-digit drum number followed by 1 check digit.
                 // Example: for "...1234567890" the number is "123456789" and the check digit is 0.
                 String checkSpulennummer = result.Substring(result.Length - 10, 9);
-                String checkSpulennummerCheckciffernMTV = result.Substring(result.Length - 1, 1);
+                String pruefzifferText = result.Substring(result.Length - 1, 1);
                 // TryParse sets the out value to 0 when parsing fails, so a non-digit last
                 // character is set back to 10, which no check digit matches.
-                byte checkSpulennummerCheckciffernMTVInt = 10;                
-                if (!Byte.TryParse(checkSpulennummerCheckciffernMTV, out checkSpulennummerCheckciffernMTVInt))
-                    checkSpulennummerCheckciffernMTVInt = 10;
-                String checkSpulennummerKundennummer;                
+                byte pruefziffer;
+                if (!Byte.TryParse(pruefzifferText, out pruefziffer))
+                    pruefziffer = 10;
+                String artikelnummer;
                 // Accepted if either check digit rule matches.
                 if(QualanorPruefalgorithmen.CheckSpulennummerEAN128MTV(
-                    checkSpulennummer, checkSpulennummerCheckciffernMTVInt) ||
+                    checkSpulennummer, pruefziffer) ||
                     QualanorPruefalgorithmen
                         .CheckSpulennummerEAN128NVE(
-                        checkSpulennummer, checkSpulennummerCheckciffernMTVInt)
+                        checkSpulennummer, pruefziffer)
                 ) {
                     if (SpulenNummernkreise.CheckSpulennummer(checkSpulennummer,
-                        out checkSpulennummerKundennummer)) {
+                        out artikelnummer)) {
                         newSpule = new DataContext.Spule(checkSpulennummer,
                             SpulenErfassungsart.SCAN);
-                        newSpule.Artikelnummer = checkSpulennummerKundennummer;
+                        newSpule.Artikelnummer = artikelnummer;
                         foreach(DataContext.Spule oSpule in CurrentDataContext.CurrentFreimeldung.Spulen) {
                             if(oSpule.Spulennummer != null && 
                                 oSpule.Spulennummer.Equals(

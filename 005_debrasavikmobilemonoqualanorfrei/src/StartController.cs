@@ -40,7 +40,7 @@ namespace de.brasavik.mobile.mono.qualanor.freimeldeapp
         }
 
         /// <summary>
-        /// Logs out and returns to login without clearing CurrentFreimeldung.
+        /// Logs out, which also drops CurrentFreimeldung, and returns to login.
         /// </summary>
         public void BenutzerAbmelden()
         {
