@@ -2,7 +2,7 @@
 // here). A small working server on HttpListener: one endpoint /Freimelde-AppService.svc, the
 // operation is picked by the SOAPAction header (the action strings of
 // Freimelde_AppServiceClient). Requests are read with the data contracts, answers are written
-// as SOAPEnvelope<XxxResponse> (SOAP client), auth values are checked with the core's Cryptography (005).
+// as SOAPEnvelope<XxxResponse> (SOAP client), auth values are checked with the core's Cryptography.
 // Master data and users come from a seed file (seed.json); registered client IDs live in memory
 // only; received reports are appended to a reports file (one JSON object per line).
 using System;
