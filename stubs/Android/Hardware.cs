@@ -1,8 +1,8 @@
 // Stand-in for Android.Hardware.Camera: preview frames (NV21) come from the grayscale image "in
 // front of the lens" (a binary PGM, P5, set with Device.SetCameraImage or the device's camera
 // command): Y plane = the image's gray values, chroma = 128. No image: blank (black) frames of
-// 640x480. The image is the sensor frame as it is (no rotation). Supported preview and picture
-// sizes are the image's size. Frames and autofocus answers arrive on the UI queue.
+// 640x480. The image is the sensor frame as it is (no rotation). The supported preview size is
+// the image's size. Frames and autofocus answers arrive on the UI queue.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,7 +27,6 @@ namespace Android.Hardware
         {
             internal int PreviewWidth, PreviewHeight;
             public IList<Size> SupportedPreviewSizes { get; internal set; }
-            public IList<Size> SupportedPictureSizes { get; internal set; }
             public Size PreviewSize { get { return new Size(PreviewWidth, PreviewHeight); } }
             public void SetPreviewSize(int width, int height) { PreviewWidth = width; PreviewHeight = height; }
             public Android.Graphics.ImageFormatType PreviewFormat { get; set; } = Android.Graphics.ImageFormatType.Nv21;
@@ -55,7 +54,7 @@ namespace Android.Hardware
         {
             Check();
             var sizes = new List<Size> { ImageSize() };
-            return new Parameters { PreviewWidth = previewWidth, PreviewHeight = previewHeight, SupportedPreviewSizes = sizes, SupportedPictureSizes = sizes };
+            return new Parameters { PreviewWidth = previewWidth, PreviewHeight = previewHeight, SupportedPreviewSizes = sizes };
         }
         public void SetParameters(Parameters p) { Check(); previewWidth = p.PreviewWidth; previewHeight = p.PreviewHeight; }
         public void SetPreviewDisplay(ISurfaceHolder holder) { Check(); }

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Freimeldung.Tests
 {
-    /// <summary>Job 9 by scan, and the rules the scanner rests on.</summary>
+    /// <summary>Adding reels by scan, and the rules the scanner rests on.</summary>
     public class SpulenScanTests : System.IDisposable
     {
         private readonly ServiceFixture _f = new ServiceFixture();

@@ -8,8 +8,8 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
         private const double ASPECT_TOLERANCE = 0.1;
 
         /// <summary>
-        /// Picks the supported preview size whose aspect ratio is closest to w / h (within a small
-        /// tolerance) and whose height is closest to h; without such a size the aspect ratio is
+        /// Among the supported preview sizes whose aspect ratio is within ASPECT_TOLERANCE of w / h,
+        /// picks the one whose height is closest to h; without such a size the aspect ratio is
         /// ignored.
         /// </summary>
         public static global::Android.Hardware.Camera.Size GetOptimalPreviewSize(global::Android.Hardware.Camera.Parameters parameters, int w, int h)

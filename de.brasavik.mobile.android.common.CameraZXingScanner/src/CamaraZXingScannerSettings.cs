@@ -22,7 +22,7 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
         /// </summary>
         private Rectangle _FinderPosition = new Rectangle(0, 0, 320, 480);
         /// <summary>
-        /// -1 means no forced size; any index outside the supported picture sizes also picks the
+        /// -1 means no forced size; any index outside the supported preview sizes also picks the
         /// optimal preview size.
         /// </summary>
         private int _ForcedPreviewSize = -1;

@@ -317,11 +317,11 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
             _surfaceViewSize.Width = viewWidth;
             _surfaceViewSize.Height = viewHeight;
 
-            _finderViewPosition.Width = (int)(((double)_cameraScanRect.Width() / (double)_cameraImageSize_width) * _surfaceViewSize.Width);
-            _finderViewPosition.Height = (int)(((double)_cameraScanRect.Height() / (double)_cameraImageSize_height) * _surfaceViewSize.Height);
+            _finderViewPosition.Width = (int)(((double)_cameraScanRect.Width() / _cameraImageSize_width) * _surfaceViewSize.Width);
+            _finderViewPosition.Height = (int)(((double)_cameraScanRect.Height() / _cameraImageSize_height) * _surfaceViewSize.Height);
 
-            _finderViewPosition.X = (int)(((double)_cameraScanRect.Left / (double)_cameraImageSize_width) * _surfaceViewSize.Width);
-            _finderViewPosition.Y = (int)(((double)_cameraScanRect.Top / (double)_cameraImageSize_height) * _surfaceViewSize.Height);
+            _finderViewPosition.X = (int)(((double)_cameraScanRect.Left / _cameraImageSize_width) * _surfaceViewSize.Width);
+            _finderViewPosition.Y = (int)(((double)_cameraScanRect.Top / _cameraImageSize_height) * _surfaceViewSize.Height);
 
             OnFinderViewSizeUpdated(_surfaceViewSize, _finderViewPosition);
         }
@@ -356,7 +356,7 @@ namespace de.brasavik.mobile.android.common.CameraZXingScanner
                             {
                                 this._camera.SetOneShotPreviewCallback(_cameraPreviewCallback);
                             }
-                        }), null, 1000, -1);
+                        }), null, 1000, System.Threading.Timeout.Infinite);
                         return;
                     }
 
