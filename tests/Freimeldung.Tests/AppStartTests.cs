@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Freimeldung.Tests
 {
-    /// <summary>Job 1: the load screen loads master data, registers the device and opens the login.</summary>
+    /// <summary>App start: the load screen loads master data, registers the device and opens the login.</summary>
     public class AppStartTests : System.IDisposable
     {
         private readonly ServiceFixture _f = new ServiceFixture();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Freimeldung.Tests
 {
-    /// <summary>Jobs 5 to 8: customer number, pickup address, pickup times, optional details.</summary>
+    /// <summary>Entering a report: customer number, pickup address, pickup times, optional details.</summary>
     public class FreimeldungErfassenTests : IDisposable
     {
         private readonly ServiceFixture _f = new ServiceFixture();

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Freimeldung.Tests
 {
-    /// <summary>Jobs 2 to 4: login, help pages, logout.</summary>
+    /// <summary>Login, help pages, logout.</summary>
     public class LoginTests : System.IDisposable
     {
         private readonly ServiceFixture _f = new ServiceFixture();

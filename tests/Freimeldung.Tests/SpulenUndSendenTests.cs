@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Freimeldung.Tests
 {
-    /// <summary>Jobs 9 to 13: reels, reel overview, sending, the running report, queued reports.</summary>
+    /// <summary>Reels, reel overview, sending, the running report, queued reports.</summary>
     public class SpulenUndSendenTests : IDisposable
     {
         private readonly ServiceFixture _f = new ServiceFixture();
@@ -55,7 +55,7 @@ namespace Freimeldung.Tests
         private static bool Aktiv(string id) => Device.Find(id).Enabled;
 
         [Fact]
-        public void Job9_Spulennummer_GueltigBereitsErfasstUngueltig()
+        public void Spulennummer_GueltigBereitsErfasstUngueltig()
         {
             // A scanned reel and a plastic-reel line (no number) are already in the report.
             ZurSpulenuebersicht(new DataContext.Spule("100000001", SpulenErfassungsart.SCAN), new DataContext.Spule("KS-0250", 5));
@@ -81,7 +81,7 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
-        public void Job9_Kunststoffspulen_ArtikelMitAnzahl()
+        public void Kunststoffspulen_ArtikelMitAnzahl()
         {
             ZurSpulenuebersicht();
             Device.Tap("spulenuebersicht_manuelle_eingabe_button");
@@ -105,7 +105,7 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
-        public void Job10_Uebersicht_AnzahlLoeschenNachRueckfrageUndSendenNachRegel()
+        public void Uebersicht_AnzahlLoeschenNachRueckfrageUndSendenNachRegel()
         {
             ZurSpulenuebersicht(new DataContext.Spule("100000001", SpulenErfassungsart.EINGABE), new DataContext.Spule("KS-0250", 24));
             Assert.Contains("Erfasste Spulen: 25", Device.ScreenText());
@@ -135,7 +135,7 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
-        public void Job11_Senden_DurchAlleSeitenKommtBeimServiceAnUndZurueckZurStartseite()
+        public void Senden_DurchAlleSeitenKommtBeimServiceAnUndZurueckZurStartseite()
         {
             Geraet.BisZurSpulenuebersicht();
             SpulennummerEingeben("150000002");
@@ -155,7 +155,7 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
-        public void Job12_LaufendeFreimeldungFortsetzenVerwerfenLoeschen()
+        public void LaufendeFreimeldungFortsetzenVerwerfenLoeschen()
         {
             ZurSpulenuebersicht();
             Device.Back();
@@ -193,7 +193,7 @@ namespace Freimeldung.Tests
         }
 
         [Fact]
-        public void Job13_OhneServiceInDerWarteschlangeUndSpaeterGesendet()
+        public void OhneServiceInDerWarteschlangeUndSpaeterGesendet()
         {
             ZurSpulenuebersicht(new DataContext.Spule("100000001", SpulenErfassungsart.EINGABE));
             _f.StopService();

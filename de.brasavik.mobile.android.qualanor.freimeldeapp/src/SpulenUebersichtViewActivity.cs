@@ -132,8 +132,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
             public override View GetView(int position, View convertView, ViewGroup parent)
             {
-                // Inflates a new row layout whenever no recycled view is passed in; otherwise the
-                // given view is rebound.
+                // Inflates a new row layout unless the view passed in has the row layout's id;
+                // such a view is rebound.
                 if (convertView == null || convertView.Id != Resource.Layout.spulenuebersicht_liste_element)
                 {
                     LayoutInflater layoutInflater =
@@ -178,11 +178,11 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
             private View bindViewNumerischeSpulen(int position, mono.qualanor.freimeldeapp.DataContext.Spule spule, View convertView)
             {
-                Android.Widget.Button b = convertView.FindViewById<Android.Widget.Button>(Resource.Id.spulenuebersicht_liste_element_button);
-                Android.Widget.TextView t = convertView.FindViewById<Android.Widget.TextView>(Resource.Id.spulenuebersicht_liste_element_text);
+                Android.Widget.Button elementButton = convertView.FindViewById<Android.Widget.Button>(Resource.Id.spulenuebersicht_liste_element_button);
+                Android.Widget.TextView elementTextView = convertView.FindViewById<Android.Widget.TextView>(Resource.Id.spulenuebersicht_liste_element_text);
 
-                b.Click -= (s, e) => { };
-                b.Click += (s, e) =>
+                elementButton.Click -= (s, e) => { };
+                elementButton.Click += (s, e) =>
                 {
                     // The position is captured when the row is bound, so the controller receives
                     // the index that was current at binding time.
@@ -191,18 +191,18 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
                 // Replaces the %s placeholder in the resource format. For example, a format "Spule
                 // %s" with number "4711" gives "Spule 4711".
-                t.Text = convertView.Context.Resources.GetString(Resource.String.SpulenUebersicht_ListElementSpulennummerFormat).Replace("%s", spule.Spulennummer);
+                elementTextView.Text = convertView.Context.Resources.GetString(Resource.String.SpulenUebersicht_ListElementSpulennummerFormat).Replace("%s", spule.Spulennummer);
 
                 return convertView;
             }
 
             private View bindViewKuststoffspulen(int position, mono.qualanor.freimeldeapp.DataContext.Spule spule, View convertView)
             {
-                Android.Widget.Button b = convertView.FindViewById<Android.Widget.Button>(Resource.Id.spulenuebersicht_liste_element_button);
-                Android.Widget.TextView t = convertView.FindViewById<Android.Widget.TextView>(Resource.Id.spulenuebersicht_liste_element_text);
+                Android.Widget.Button elementButton = convertView.FindViewById<Android.Widget.Button>(Resource.Id.spulenuebersicht_liste_element_button);
+                Android.Widget.TextView elementTextView = convertView.FindViewById<Android.Widget.TextView>(Resource.Id.spulenuebersicht_liste_element_text);
 
-                b.Click -= (s, e) => { };
-                b.Click += (s, e) =>
+                elementButton.Click -= (s, e) => { };
+                elementButton.Click += (s, e) =>
                 {
                     _context.Controller.SpulenUebersichtItem_Clicked(s, new mono.qualanor.freimeldeapp.ListItemClickedEventArgs(position));
                 };
@@ -212,18 +212,18 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
                 // resource.
                 string artikelnummer = convertView.Context.Resources.GetString(Resource.String.SpulenUebersicht_ListElementKupferspulenArtikelnummerFormat).Replace("%a", spule.Artikelnummer);
                 string anzahl = convertView.Context.Resources.GetString(Resource.String.SpulenUebersicht_ListElementKupferspulenAnzahlFormat).Replace("%c", spule.Anzahl.ToString());
-                t.Text = artikelnummer + " " + anzahl;
+                elementTextView.Text = artikelnummer + " " + anzahl;
 
                 return convertView;
             }
 
             private View clearView(View convertView)
             {
-                Android.Widget.Button b = convertView.FindViewById<Android.Widget.Button>(Resource.Id.spulenuebersicht_liste_element_button);
-                Android.Widget.TextView t = convertView.FindViewById<Android.Widget.TextView>(Resource.Id.spulenuebersicht_liste_element_text);
+                Android.Widget.Button elementButton = convertView.FindViewById<Android.Widget.Button>(Resource.Id.spulenuebersicht_liste_element_button);
+                Android.Widget.TextView elementTextView = convertView.FindViewById<Android.Widget.TextView>(Resource.Id.spulenuebersicht_liste_element_text);
 
-                b.Click -= (s, e) => { };
-                t.Text = "";
+                elementButton.Click -= (s, e) => { };
+                elementTextView.Text = "";
 
                 return convertView;
             }
@@ -266,10 +266,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
         void mono.qualanor.freimeldeapp.ISpulenUebersichtViewController.ShowFreimeldungWirklichSendenAlertView(mono.qualanor.freimeldeapp.AlertViewButtonClicked senden_clicked)
         {
-            Android.App.Activity context = this;
-
             // The callback runs only when the user confirms sending in the dialog.
-            AlertViews.ShowFreimeldungWirklichSendenAlertView(context,
+            AlertViews.ShowFreimeldungWirklichSendenAlertView(this,
                     new AlertViews.AlertViewsTask(() => 
                     {
                         senden_clicked();
@@ -278,9 +276,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
         void mono.qualanor.freimeldeapp.ISpulenUebersichtViewController.ShowUngueltigeAnzahlSpulenAlertView()
         {
-            Android.App.Activity context = this;
-
-            AlertViews.ShowUngueltigeAnzahlSpulenAlertView(context,
+            AlertViews.ShowUngueltigeAnzahlSpulenAlertView(this,
                     (object sender, DialogClickEventArgs e) =>
                     {
                     });
@@ -293,11 +289,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
         void mono.qualanor.freimeldeapp.ISpulenUebersichtViewController.ShowSpuleLoeschenAlertView(string beschreibung, mono.qualanor.freimeldeapp.AlertViewButtonClicked loeschen_clicked)
         {
-            Android.App.Activity context = this;
-
             // The callback runs only when the user confirms deleting the drum described by
             // beschreibung.
-            AlertViews.ShowSpuleLoeschenAlertView(context, beschreibung,
+            AlertViews.ShowSpuleLoeschenAlertView(this, beschreibung,
                     new AlertViews.AlertViewsTask(() => 
                     {
                         loeschen_clicked();
@@ -335,7 +329,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         protected override void OnCreate(Bundle bundle)
         {
-            this._controller = new mono.qualanor.freimeldeapp.SpulenUebersichtController((mono.qualanor.freimeldeapp.ISpulenUebersichtViewController)this);
+            this._controller = new mono.qualanor.freimeldeapp.SpulenUebersichtController(this);
             this.ActionBarTitle = Resources.GetString(Resource.String.actionbar_spulenuebersicht_title);
 
             SetContentView(Resource.Layout.spulenuebersicht);

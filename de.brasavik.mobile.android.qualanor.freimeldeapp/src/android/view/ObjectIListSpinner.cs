@@ -332,11 +332,9 @@ namespace android.view
 
             if (adapter != null)
             {
-                int index = -1;
-
                 // Gives -1 for null, for an object of the wrong type, or for an item not in the
                 // list; in those cases the selection stays unchanged.
-                index = adapter.GetItemObjectPostion(item);
+                int index = adapter.GetItemObjectPostion(item);
 
                 if (index >= 0 &&
                     index < adapter.Count)

@@ -55,8 +55,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		/// </summary>
 		string IBaseViewController<KunststoffspuleTexts>.GetViewText(KunststoffspuleTexts id)
 		{
-			string viewText = null;
-			return viewText;
+			return null;
 		}
 
 		string IKunststoffspuleViewController.GetAnzahlEditText()
@@ -66,7 +65,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		void IKunststoffspuleViewController.ShowFalscheSpulenAnzahlAlertView()
 		{
-			AlertViews.ShowFalscheSpulenAnzahlAlertView(this, (object sender2, DialogClickEventArgs e2) => { });
+			AlertViews.ShowFalscheSpulenAnzahlAlertView(this, (object sender, DialogClickEventArgs e) => { });
 		}
 
 		/// <summary>
@@ -77,7 +76,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		{
 			var adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, artikelnummerLabels);
 			this.ArtikelnummerSpinner.Adapter = adapter;
-			((ArrayAdapter) this.ArtikelnummerSpinner.Adapter).SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
+			adapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
 		}
 
 		/// <summary>
@@ -86,10 +85,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		/// </summary>
 		VerwaltungsloserArtikel IKunststoffspuleViewController.GetSelectedArtikel(IEnumerable<VerwaltungsloserArtikel> scanArtikel)
 		{
-			var scanArtikelEnumerable = (IEnumerable<VerwaltungsloserArtikel>) scanArtikel;
 			int index = this.ArtikelnummerSpinner.SelectedItemPosition;
-			VerwaltungsloserArtikel iArtikel = scanArtikelEnumerable.ElementAt(index);
-			return iArtikel;
+			return scanArtikel.ElementAt(index);
 		}
 
 		void IKunststoffspuleViewController.SetFocusToAnzahlEditTextAndShowKeyboard()

@@ -63,7 +63,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         #region event-Handler
 
         /// <summary>
-        /// Activities the on left action bar button clicked.
+        /// Called when the left action bar button is clicked.
         /// </summary>
         protected void OnLeftActionBarButtonClicked()
         {

@@ -69,9 +69,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             }
             else if (this.CallingActivity.ShortClassName.EndsWith(".KunststoffspuleViewActivity"))
             {
-                // For an unknown caller the content stays empty and an empty styled page is shown.
                 content = this.Resources.GetText(Resource.String.kunststoffspule_help_body);
             }
+            // For an unknown caller the content stays empty and an empty styled page is shown.
             
 
             // SetContentView and base.OnCreate come after the content lookup but before
@@ -98,7 +98,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             webView.LoadDataWithBaseURL("file:///android_asset/", body, "text/html", "utf-8", null);
 
             // The transparent background lets the layout behind show through the WebView.
-            this.FindViewById<WebView>(Resource.Id.mainHelpWebView).SetBackgroundColor(new Android.Graphics.Color(0, 0, 0, 0)); // transparent background
+            webView.SetBackgroundColor(new Android.Graphics.Color(0, 0, 0, 0)); // transparent background
 
             #endregion
         }
@@ -106,7 +106,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         #region event-Handler
 
         /// <summary>
-        /// Activities the on left action bar button clicked.
+        /// Called when the left action bar button is clicked.
         /// </summary>
         protected void OnLeftActionBarButtonClicked()
         {
@@ -114,7 +114,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         }
 
         /// <summary>
-        /// Returns the to parent view.
+        /// Returns to the parent view.
         /// </summary>
         private void returnToParentView()
         {

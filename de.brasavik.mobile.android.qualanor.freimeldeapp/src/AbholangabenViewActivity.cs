@@ -64,9 +64,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
         string IBaseViewController<AbholangabenTexts>.GetViewText(AbholangabenTexts id)
         {
-            var text = default(String);
-
-            return text;
+            return null;
         }
 
         void IAbholangabenViewController.SetMoBiDoVonPickTimeButtonTime(DateTime? time) { this.setTimetoPickTimeButton(this.MoBiDoVonPickTimeButton, time); }
@@ -202,7 +200,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         {
             var result = default(TimePickerDialog);
 
-            switch ((int)id)
+            switch (id)
             {
                 case (int)TimeDialogs.MoBisDoVon:
                     // The defaults are 07:00 from Monday to Thursday and on Friday, with an end of
@@ -248,9 +246,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
         protected void OnRightActionBarButtonClicked()
         {
-            var helpActivity = new Intent();
-            helpActivity.SetClass(this, typeof(MainHelpViewActivity));
-            this.StartActivityForResult(helpActivity, 0);
+            var intent = new Intent();
+            intent.SetClass(this, typeof(MainHelpViewActivity));
+            this.StartActivityForResult(intent, 0);
         }
 
         #endregion

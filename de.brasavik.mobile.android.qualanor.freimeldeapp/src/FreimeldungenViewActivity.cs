@@ -78,9 +78,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         String IBaseViewController<FreimeldungenTexts>.GetViewText(FreimeldungenTexts id)
         {
             // Always returns null; this view supplies no texts to the controller.
-            string result = null;            
-
-            return result;
+            return null;
         }
 
         #endregion
@@ -112,7 +110,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             // click handler.
             this._controller = new FreimeldungenController(this);
 
-            // ActionBarTitle is set before base.OnCreate, which presumably uses it when building
+            // ActionBarTitle is set before base.OnCreate, which uses it when building
             // the action bar.
             this.ActionBarTitle = this.Resources.GetString(Resource.String.freimeldungen_title);
 

@@ -275,9 +275,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         protected void OnRightActionBarButtonClicked()
         {
-            var helpActivity = new Intent();
-            helpActivity.SetClass(this, typeof(MainHelpViewActivity));
-            this.StartActivityForResult(helpActivity, 0);
+            var intent = new Intent();
+            intent.SetClass(this, typeof(MainHelpViewActivity));
+            this.StartActivityForResult(intent, 0);
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
                 // first time for this id and reuses that dialog afterwards. A cancel whose date
                 // callback never came must not swallow this opening's selection.
                 _datePickerCanceld = false;
-                ShowDialog(spaetesterAbholtermin_TIME_DIALOG_ID);
+                ShowDialog(spaetesterAbholtermin_DATE_DIALOG_ID);
             };
             BemerkungenEditText = FindViewById<EditText>(Resource.Id.OptionaleAbholangabenBemerkungenEditText);
             AnsprechpartnerEditText = FindViewById<EditText>(Resource.Id.OptionaleAbholangabenAnsprechpartnerEditText);
@@ -80,7 +80,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// Null means no latest pickup date is chosen; the button then shows "?".
         /// </summary>
         private DateTime? spaetesterAbholtermin = null;
-        private const int spaetesterAbholtermin_TIME_DIALOG_ID = 0;
+        private const int spaetesterAbholtermin_DATE_DIALOG_ID = 0;
         
         /// <summary>
         /// Keeps the field and the button text in step; null resets the text to "?".
@@ -147,8 +147,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         string mono.qualanor.freimeldeapp.IBaseViewController<mono.qualanor.freimeldeapp.OptionaleAbholangaben>.GetViewText(mono.qualanor.freimeldeapp.OptionaleAbholangaben id)
         {
-            string ret = null;
-            return ret;
+            return null;
         }
         #endregion
 
@@ -161,7 +160,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         }
         protected override void OnCreate (Bundle bundle)
         {
-            _controller = new mono.qualanor.freimeldeapp.OptionaleAbholangabenController((mono.qualanor.freimeldeapp.IOptionaleAbholangabenViewController)this);
+            _controller = new mono.qualanor.freimeldeapp.OptionaleAbholangabenController(this);
             this.ActionBarTitle = this.Resources.GetString(Resource.String.OptionaleAbholangabenActionbarTitle);
             this.SetContentView (Resource.Layout.OptionaleAbholangabenView);
             // InitView runs last because it writes into the edit fields and the date button, which
@@ -185,7 +184,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             int year = AbholdatenStartDate.Year;
             int month = AbholdatenStartDate.Month;
             int day = AbholdatenStartDate.Day;
-            if (spaetesterAbholtermin_TIME_DIALOG_ID == id)
+            if (spaetesterAbholtermin_DATE_DIALOG_ID == id)
             {
                 DatePickerDialog dialog = new DatePickerDialog(this, DatePickerCallback,
                     year, month - 1, day);
@@ -194,7 +193,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
                 // MinDate takes milliseconds since 1970-01-01 UTC, so the start date is first
                 // converted to UTC and then measured from the epoch.
                 dialog.DatePicker.MinDate = (long)AbholdatenStartDate.ToUniversalTime().Subtract(
-                    new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+                    DateTime.UnixEpoch).TotalMilliseconds;
                 return dialog;
             }
             return null;

@@ -126,7 +126,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         protected override void OnCreate (Bundle bundle)
         {
             // The controller is created before InitView, which starts the refresh.
-            _controller = new mono.qualanor.freimeldeapp.RefreshKundendatenController((mono.qualanor.freimeldeapp.IRefreshKundendatenViewController)this);
+            _controller = new mono.qualanor.freimeldeapp.RefreshKundendatenController(this);
          
             this.SetContentView (Resource.Layout.RefreshKundendatenView);
             base.OnCreate(bundle);

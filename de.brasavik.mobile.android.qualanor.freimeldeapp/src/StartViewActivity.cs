@@ -133,9 +133,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         void mono.qualanor.freimeldeapp.IStartViewController.ShowAktuelleFreimeldungGefundenAlertView(mono.qualanor.freimeldeapp.AlertViewButtonClicked verwerfen_clicked, mono.qualanor.freimeldeapp.AlertViewButtonClicked fortsetzen_clicked)
         {
-            Android.App.Activity context = this;
-
-            AlertViews.ShowAktuelleFreimeldungGefundenAlertView(context, 
+            AlertViews.ShowAktuelleFreimeldungGefundenAlertView(this, 
                 new AlertViews.AlertViewsTask(() =>
                 {
                     fortsetzen_clicked();
@@ -152,9 +150,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         void mono.qualanor.freimeldeapp.IStartViewController.ShowAktuelleFreimeldungLoeschenAlertView(mono.qualanor.freimeldeapp.AlertViewButtonClicked ok_clicked)
         {
-            Android.App.Activity context = this;
-
-            AlertViews.ShowAktuelleFreimeldungLoeschenAlertView(context,
+            AlertViews.ShowAktuelleFreimeldungLoeschenAlertView(this,
                 new AlertViews.AlertViewsTask(() =>
                 {
                     ok_clicked();
@@ -172,10 +168,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
         void mono.qualanor.freimeldeapp.IStartViewController.ShowWirklichAbmeldenAlertView(mono.qualanor.freimeldeapp.AlertViewButtonClicked abmelden_clicked)
         {
-            Android.App.Activity context = this;
-
             // abmelden_clicked runs only after the user confirms the logout.
-            AlertViews.ShowWirklichAbmeldenAlertView(context,
+            AlertViews.ShowWirklichAbmeldenAlertView(this,
                     new AlertViews.AlertViewsTask(() =>
                     {
                         abmelden_clicked();
@@ -190,8 +184,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         string mono.qualanor.freimeldeapp.IBaseViewController<mono.qualanor.freimeldeapp.StartTexts>.GetViewText(mono.qualanor.freimeldeapp.StartTexts id)
         {
-            string text = null;
-            return text;
+            return null;
         }
 
         #endregion
@@ -204,7 +197,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         protected override void OnCreate(Bundle bundle)
         {
-            this._controller = new mono.qualanor.freimeldeapp.StartController((mono.qualanor.freimeldeapp.IStartViewController)this);
+            this._controller = new mono.qualanor.freimeldeapp.StartController(this);
             this.ActionBarTitle = Resources.GetString(Resource.String.abk_actionbar_start_title);
 
             SetContentView(Resource.Layout.start);

@@ -51,8 +51,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         string mono.qualanor.freimeldeapp.IBaseViewController<mono.qualanor.freimeldeapp.ManuelleAuswahlTexts>.GetViewText(mono.qualanor.freimeldeapp.ManuelleAuswahlTexts id)
         {
-            string ret = null;
-            return ret;
+            return null;
         }
         #endregion
 
@@ -85,9 +84,9 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         {
             // The controller is created before the base OnCreate and before the layout, because
             // InitUIElements wires its handlers straight away.
-            _controller = new mono.qualanor.freimeldeapp.ManuelleAuswahlController((mono.qualanor.freimeldeapp.IManuelleAuswahlViewController)this);
+            _controller = new mono.qualanor.freimeldeapp.ManuelleAuswahlController(this);
 
-            // The title is set before base.OnCreate, which presumably reads it when building the
+            // The title is set before base.OnCreate, which reads it when building the
             // action bar.
             this.ActionBarTitle = this.Resources.GetString(Resource.String.ManuelleAuswahlActionbarTitle);
             this.SetContentView (Resource.Layout.ManuelleAuswahlView);

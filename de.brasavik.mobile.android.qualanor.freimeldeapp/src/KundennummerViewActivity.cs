@@ -53,8 +53,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         #region IBaseViewController implementation
         string mono.qualanor.freimeldeapp.IBaseViewController<mono.qualanor.freimeldeapp.KundennummerTexts>.GetViewText(mono.qualanor.freimeldeapp.KundennummerTexts id)
         {
-            string ret = null;
-            return ret;
+            return null;
         }
         #endregion
 
@@ -118,7 +117,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         /// </summary>
         void mono.qualanor.freimeldeapp.IKundennummerViewController.ShowKundenummerWechselnAlertView(mono.qualanor.freimeldeapp.AlertViewButtonClicked wechseln_clicked, mono.qualanor.freimeldeapp.AlertViewButtonClicked abbrechen_clicked)
         {
-            AlertViews.ShowKundenummerWechselnAlertViewAlertView(this, () => 
+            AlertViews.ShowKundenummerWechselnAlertView(this, () => 
                                                                            {
                                                                                 abbrechen_clicked();
                                                                             },
@@ -155,7 +154,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
         protected override void OnCreate (Bundle bundle)
         {
              // The controller must exist before InitUIElements subscribes its handlers.
-             _controller = new mono.qualanor.freimeldeapp.KundennummerController((mono.qualanor.freimeldeapp.IKundennummerViewController)this);
+             _controller = new mono.qualanor.freimeldeapp.KundennummerController(this);
 
             this.ActionBarTitle = this.Resources.GetString(Resource.String.KundennummerActionbarTitle);
             this.SetContentView (Resource.Layout.KundennummerView);

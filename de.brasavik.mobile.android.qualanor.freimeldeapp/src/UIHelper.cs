@@ -14,13 +14,13 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             {
                 // Any failure here, such as a missing ringtone, a missing vibrator or a denied
                 // permission, is swallowed. Feedback is best-effort and never interrupts a scan.
-                Android.Net.Uri x1 = RingtoneManager.GetDefaultUri(RingtoneType.Notification);
-                var mRingTone = RingtoneManager.GetRingtone(context, x1);
+                Android.Net.Uri notificationUri = RingtoneManager.GetDefaultUri(RingtoneType.Notification);
+                var ringtone = RingtoneManager.GetRingtone(context, notificationUri);
                 var vibrator = (Vibrator)context.GetSystemService(Context.VibratorService);
                 // Vibrates for 300 ms. This runs before the tone, so the vibration still happens
                 // if playing the tone throws.
                 vibrator.Vibrate(300);
-                mRingTone.Play();
+                ringtone.Play();
             }
             catch (Exception)
             {

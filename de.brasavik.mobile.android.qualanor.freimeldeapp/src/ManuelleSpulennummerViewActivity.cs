@@ -18,8 +18,8 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		private void InitUIElements()
 		{
-			// The id belongs to this screen's layout; the matching name in the Kunststoffspule
-			// screen is a separate resource.
+			// The id is named after the Kunststoffspule screen, but it is this screen's save
+			// button.
 			this.SpulennummerSpeichernButton = this.FindViewById<Button>(Resource.Id.kunststoffspuleSpeichernButton);
 			this.SpulennummerSpeichernButton.Click += Controller.SpulennummerSpeichernButton_Click;
 			this.SpulennummerEditText = this.FindViewById<EditText>(Resource.Id.manuellespulennummerEditText);
@@ -43,8 +43,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		/// </summary>
 		string IBaseViewController<ManuelleSpulennummerTexts>.GetViewText(ManuelleSpulennummerTexts id)
 		{
-			string viewText = null;
-			return viewText;
+			return null;
 		}
 
 		string IManuelleSpulennummerViewController.GetSpulennummerText()
@@ -54,12 +53,12 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		void IManuelleSpulennummerViewController.ShowSpuleBereitsErfasstAlertView()
 		{
-			AlertViews.ShowSpuleBereitsErfasstAlertView(this, (sender2, e2) => { });
+			AlertViews.ShowSpuleBereitsErfasstAlertView(this, (sender, e) => { });
 		}
 
 		void IManuelleSpulennummerViewController.ShowUngueltigeSpulennummerAlertView()
 		{
-			AlertViews.ShowUngueltigeSpulennummerAlertView(this, (sender2, e2) => { });
+			AlertViews.ShowUngueltigeSpulennummerAlertView(this, (sender, e) => { });
 		}
 
 		void IManuelleSpulennummerViewController.SetFocusToSpulennummerEditTextShowKeyboard()

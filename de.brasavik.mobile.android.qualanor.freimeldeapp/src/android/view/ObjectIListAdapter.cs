@@ -228,7 +228,7 @@ namespace android.view
         public override long GetItemId(int position)
         {
             // The row id is just the position, so ids change when items are inserted or removed.
-            return (long)position;
+            return position;
         }
 
         /// <summary>

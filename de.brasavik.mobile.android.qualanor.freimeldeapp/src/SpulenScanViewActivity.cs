@@ -70,12 +70,12 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		{
 			// Adapts the alert's click handler to the parameterless callback and ignores sender
 			// and event args.
-			AlertViews.ShowSpuleBereitsErfasstAlertView (this, (sender2, e2) => ok_clicked());
+			AlertViews.ShowSpuleBereitsErfasstAlertView (this, (sender, e) => ok_clicked());
 		}
 
 		void ISpulenScanViewController.ShowUngueltigeSpulennummerAlertView (AlertViewButtonClicked ok_clicked)
 		{
-			AlertViews.ShowUngueltigeSpulennummerAlertView (this, (sender2, e2) => ok_clicked());
+			AlertViews.ShowUngueltigeSpulennummerAlertView (this, (sender, e) => ok_clicked());
 		}
 
 		void ISpulenScanViewController.SetSpulenAnzahl(string text)
@@ -140,11 +140,6 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 			base.OnRequestPermissionsResult (requestCode, permissions, grantResults);
 		}
 
-		protected override void OnStart ()
-		{
-			base.OnStart ();
-		}
-		
 		protected override void OnResume()
 		{
 			base.OnResume();
@@ -275,7 +270,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 				return;
 			}
 
-			// when i am the activity which i should pop, then do it
+			// The target is reached: it stays open and the chain stops here.
 			if (Class.Name == data.Component.ClassName)
 				return;
 
@@ -300,13 +295,11 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 		/// </summary>
 		protected override void HandleGotScannerResult(object sender, CameraZXingScannerResultEventArgs e)
 		{
-			var text = "";
             if (e.Result != null)
             {
 				ParsedResult geparstesErgebnis = ResultParser.parseResult(e.Result);
 			    UIHelper.BeepAndVibrate (this);
-				text = geparstesErgebnis.DisplayResult;
-				_controller.HandleScannerResult(text);
+				_controller.HandleScannerResult(geparstesErgebnis.DisplayResult);
 			}
 		}
 	}

@@ -26,13 +26,13 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
             this.SetContentView (Resource.Layout.LoadErrorView);
             base.OnCreate(bundle);
             
-            Button okButton = FindViewById<Button>(Resource.Id.LoadErrorViewExitButton);
-            okButton.Click += new EventHandler(LoadErrorViewActivity_Click);
+            Button exitButton = FindViewById<Button>(Resource.Id.LoadErrorViewExitButton);
+            exitButton.Click += new EventHandler(ExitButton_Click);
         }
 
-        private void LoadErrorViewActivity_Click(object sender, EventArgs e)
+        private void ExitButton_Click(object sender, EventArgs e)
         {
-            // The OK button only finishes this screen, whatever lies below it in the stack.
+            // The exit button only finishes this screen, whatever lies below it in the stack.
             Finish();
         }
 

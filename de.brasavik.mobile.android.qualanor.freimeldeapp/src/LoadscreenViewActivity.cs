@@ -20,15 +20,14 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		protected TextView StatusMessageTextView { get; private set; }
 		protected Button FreimeldungStartenButton { get; private set; }
-		protected ProgressBar ProgressBar1 { get; private set; }
+		protected ProgressBar LoadSpinnerProgressBar { get; private set; }
 
 		private void InitUIElements()
 		{
-			this.ProgressBar1 = this.FindViewById<ProgressBar>(Resource.Id.progressBar1);
+			this.LoadSpinnerProgressBar = this.FindViewById<ProgressBar>(Resource.Id.progressBar1);
 			this.StatusMessageTextView = this.FindViewById<TextView>(Resource.Id.loadscreenStatusMessageTextView);
 			this.FreimeldungStartenButton = this.FindViewById<Button>(Resource.Id.freimeldungStartenButton);
-			// The handler calls Controller lazily on click, so it works even though the controller
-			// was built before the views.
+			// The handler reads Controller when the button is clicked.
 			FreimeldungStartenButton.Click += (sender, e) => Controller.CommitButton_Clicked();
 		}
 
@@ -109,7 +108,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 
 		void ILoadscreenViewController.SetLoadSpinnerVisibility(bool visibility)
 		{
-			this.ProgressBar1.Visibility = visibility ? ViewStates.Visible : ViewStates.Invisible;
+			this.LoadSpinnerProgressBar.Visibility = visibility ? ViewStates.Visible : ViewStates.Invisible;
 		}
 
 		protected override void OnCreate(Bundle savedInstanceState)

@@ -13,7 +13,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 {
 	/// <summary>
 	/// Portrait only, and the login screen is dropped whenever the task is relaunched from the
-	/// launcher, so every launch starts at a fresh login.
+	/// launcher, so every launch starts again at the load screen.
 	/// </summary>
 	[Activity(Theme = "@android:style/Theme.NoTitleBar", ScreenOrientation=ScreenOrientation.Portrait, ClearTaskOnLaunch = true, FinishOnTaskLaunch = true)]
 	public class LoginViewActivity : BaseNavigationViewActivity, ILoginViewController

@@ -10,8 +10,8 @@ using de.brasavik.mobile.mono.qualanor.freimeldeapp;
 namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 {
 	/// <summary>
-	/// Base for all screens: back-key routing, slide transitions, timers and popping back through
-	/// the activity stack.
+	/// Base for the screens without an action bar: back-key routing, slide transitions, timers and
+	/// popping back through the activity stack.
 	/// </summary>
 	public abstract class BaseViewActivity : Activity, IBaseViewController
 	{
@@ -135,7 +135,7 @@ namespace de.brasavik.mobile.android.qualanor.freimeldeapp
 			( 
 				() => 
 				{ 
-					SetResult( (Result) Android.App.Result.Ok, intent); 
+					SetResult(Result.Ok, intent); 
 					Finish (); 
 					// Animations are applied only when both are given; -1 means none.
 					if(enterAnim != -1 && exitAnim != -1) 
